@@ -51,12 +51,12 @@ namespace BRITETO.Printer.FunctionSimple
         public void ProcessException(object sender, System.Exception ex, string message, ExceptionAction exceptionAction)
         {
             // The flags are tested bitwise, so showing, logging, both or neither may run.
-            if ((exceptionAction & ExceptionAction.ShowToUser) != 0)
+            if ((exceptionAction & ExceptionAction.Prompt) != 0)
             {
                 this.ShowMessage(sender, message);
             }
 
-            if ((exceptionAction & ExceptionAction.WriteToLog) != 0)
+            if ((exceptionAction & ExceptionAction.BackGround) != 0)
             {
                 try
                 {

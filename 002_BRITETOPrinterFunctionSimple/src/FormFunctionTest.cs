@@ -399,7 +399,7 @@ namespace BRITETO.Printer.FunctionSimple
         }
         private void portErrorAction(EventArgs e)
         {
-            CurrentProvider.ExceptionHandler.ProcessException(this, new ExceptionData(new Exception(), MyResources.communicate + e.ToString(), ExceptionAction.LogAndShow));
+            CurrentProvider.ExceptionHandler.ProcessException(this, new ExceptionData(new Exception(), MyResources.communicate + e.ToString(), ExceptionAction.All));
         }
         private void btnQuit_Click(object sender, EventArgs e)
         {

@@ -251,7 +251,7 @@ namespace BRITETO.EntLib.Ports
             }
             set
             {
-                // The other four timeout fields are copied from the current value, so only the
+                // The other five timeout fields are copied from the current value, so only the
                 // read constant changes. The whole value is then written back in one step.
                 Timeout timeout;
                 timeout.read_interval_Timeout = port.Timeout.read_interval_Timeout;
@@ -259,7 +259,55 @@ namespace BRITETO.EntLib.Ports
                 timeout.read_total_timeout_multiplier = port.Timeout.read_total_timeout_multiplier;
                 timeout.write_total_timeout_constant = port.Timeout.write_total_timeout_constant;
                 timeout.write_total_timeout_multiplier = port.Timeout.write_total_timeout_multiplier;
+                timeout.open_timeout_constant = port.Timeout.open_timeout_constant;
                 port.Timeout = timeout;
+            }
+        }
+
+        /// <summary>
+        /// 写超时,单位为毫秒
+        /// </summary>
+        public int WriteTimeout
+        {
+            get
+            {
+                return port.Timeout.write_total_timeout_constant;
+            }
+            set
+            {
+                Timeout timeout = port.Timeout;
+                timeout.write_total_timeout_constant = value;
+                port.Timeout = timeout;
+            }
+        }
+
+        /// <summary>
+        /// 写入缓冲区大小
+        /// </summary>
+        public int WriteBufferSize
+        {
+            get
+            {
+                return port.WriteBufferSize;
+            }
+            set
+            {
+                port.WriteBufferSize = value;
+            }
+        }
+
+        /// <summary>
+        /// 读取缓冲区大小
+        /// </summary>
+        public int ReadBufferSize
+        {
+            get
+            {
+                return port.ReadBufferSize;
+            }
+            set
+            {
+                port.ReadBufferSize = value;
             }
         }
 
