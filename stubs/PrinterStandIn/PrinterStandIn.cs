@@ -140,12 +140,11 @@ namespace PrinterStandIn
         {
             try
             {
+                // Like a raw-port printer, one host at a time: the next connection waits until
+                // this one is closed, so commands are handled in the order they were sent.
                 while (true)
                 {
-                    TcpClient client = listener.AcceptTcpClient();
-                    Thread t = new Thread(() => Serve(client));
-                    t.IsBackground = true;
-                    t.Start();
+                    Serve(listener.AcceptTcpClient());
                 }
             }
             catch (Exception)

@@ -6,6 +6,7 @@ using System.ComponentModel;
 
 using BRITETO.Printer;
 using BRITETO.Printer.PrinterConfigure;
+using PrinterConfigure = BRITETO.Printer.PrinterConfigure;
 
 namespace BRITETO.PrinterSetting
 {

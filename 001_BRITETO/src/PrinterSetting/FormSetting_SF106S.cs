@@ -6,7 +6,6 @@ using System.IO;
 using BRITETO;
 using BRITETO.ProvideBase;
 using BRITETO.Printer;
-using BRITETOPort;
 
 namespace BRITETO.PrinterSetting
 {

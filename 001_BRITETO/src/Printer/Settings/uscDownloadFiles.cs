@@ -350,7 +350,7 @@ namespace BRITETO.Printer.Settings
             {
                 // The bar's maximum is the total size from the printer, and each finished packet
                 // sets the absolute downloaded size rather than adding a step.
-                case DownloadNoticeEventType.GetTotalFileSize:
+                case DownloadNoticeEventType.CountPackets:
                     ProgressBarAction("Maximum", (int)e.TotalFileSize);
                     break;
 
