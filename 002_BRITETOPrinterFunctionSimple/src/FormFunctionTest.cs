@@ -153,7 +153,7 @@ namespace BRITETO.Printer.FunctionSimple
                 }
                 else if (sender == this.btnPrintText)
                 {
-                    FormPrintTextTest frm = new FormPrintTextTest();
+                    FormPrintText2 frm = new FormPrintText2();
                     frm.IsESC = IsESC;
                     frm.SetPrinter(this.printer);
                     frm.ShowDialog();
@@ -211,7 +211,7 @@ namespace BRITETO.Printer.FunctionSimple
                     // several lists gets the earliest branch.
                     if (GlobalConst.COASTLINE_ParameterSetting.Contains(strPrinterName))
                     {
-                        BRITETO.PrinterSetting.FormSetting_106B_HTP108K frm = new BRITETO.PrinterSetting.FormSetting_106B_HTP108K();
+                        BRITETO.PrinterSetting.FormSetting_106B_SF frm = new BRITETO.PrinterSetting.FormSetting_106B_SF();
                         frm.IsFactory = isFactory;
                         frm.WhichProtocol = this.printer.TSC_Protocol;
                         frm.SetPrinter(this.printer);
@@ -219,7 +219,7 @@ namespace BRITETO.Printer.FunctionSimple
                     }
                     else if (GlobalConst.HLP106B_ParameterSetting.Contains(strPrinterName))
                     {
-                        BRITETO.PrinterSetting.FormSetting_106B_Seagull frm = new BRITETO.PrinterSetting.FormSetting_106B_Seagull();
+                        BRITETO.PrinterSetting.FormSetting_106B_SF frm = new BRITETO.PrinterSetting.FormSetting_106B_SF();
                         frm.IsFactory = isFactory;
                         frm.WhichProtocol = this.printer.TSC_Protocol;
                         frm.SetPrinter(this.printer);
@@ -243,7 +243,7 @@ namespace BRITETO.Printer.FunctionSimple
                     }
                     else if (GlobalConst.LPG4_NoEthernet_ParameterSetting.Contains(strPrinterName))
                     {
-                        BRITETO.PrinterSetting.FormSetting_LPG4NoNet frm = new BRITETO.PrinterSetting.FormSetting_LPG4NoNet();
+                        BRITETO.PrinterSetting.FormSetting_118_Seagull frm = new BRITETO.PrinterSetting.FormSetting_118_Seagull();
                         frm.WhichProtocol = this.printer.TSC_Protocol;
                         frm.IsFactory = isFactory;
                         frm.SetPrinter(this.printer);
@@ -251,7 +251,7 @@ namespace BRITETO.Printer.FunctionSimple
                     }
                     else if (GlobalConst.R42_ParameterSetting.Contains(strPrinterName))
                     {
-                        BRITETO.PrinterSetting.FormSetting_R42_Seagull frm = new BRITETO.PrinterSetting.FormSetting_R42_Seagull();
+                        BRITETO.PrinterSetting.FormSetting_118_Seagull frm = new BRITETO.PrinterSetting.FormSetting_118_Seagull();
                         frm.WhichProtocol = this.printer.TSC_Protocol;
                         frm.IsCustomer = isCustomer;
                         frm.SetPrinter(this.printer);
@@ -259,7 +259,7 @@ namespace BRITETO.Printer.FunctionSimple
                     }
                     else if (GlobalConst.A300_ParameterSetting.Contains(strPrinterName))
                     {
-                        BRITETO.PrinterSetting.FormSetting_A300 frm = new BRITETO.PrinterSetting.FormSetting_A300();
+                        BRITETO.PrinterSetting.FormSetting_T300 frm = new BRITETO.PrinterSetting.FormSetting_T300();
                         frm.IsCustomer = isCustomer;
                         frm.SetPrinter(this.printer);
                         frm.ShowDialog();
@@ -430,6 +430,16 @@ namespace BRITETO.Printer.FunctionSimple
         private void helpDocumentationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string culture = Thread.CurrentThread.CurrentUICulture.Name.ToString();
+            // Help/<culture>.htm beside the program; the English page for other cultures.
+            string help = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", culture + ".htm");
+            try
+            {
+                System.Diagnostics.Process.Start(System.IO.File.Exists(help) ? help : System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "en-US.htm"));
+            }
+            catch (Exception exception)
+            {
+                CurrentProvider.ExceptionHandler.ProcessException(this, exception);
+            }
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -487,7 +497,7 @@ namespace BRITETO.Printer.FunctionSimple
             }
             catch (System.Exception exception)
             {
-                BRITETO.ProvideBase.CurrentProvider.ExceptionHandler.ProcessException(this, exception);
+                CurrentProvider.ExceptionHandler.ProcessException(this, exception);
             }
             finally
             {
@@ -539,10 +549,11 @@ namespace BRITETO.Printer.FunctionSimple
                         Microsoft.Win32.RegistryKey reg = Microsoft.Win32.Registry.LocalMachine;
                         Microsoft.Win32.RegistryKey myreg = reg.OpenSubKey("SOFTWARE");
                         // The subkey under HKLM\SOFTWARE is named by the first six characters of
-                        // the printer text before '|'. A shorter name makes Substring throw, and a
-                        // key without a Version value makes ToString throw. Both end in the catch
-                        // and skip the reads below.
-                        myreg = myreg.OpenSubKey(this.ucPrinterListWithConfigure1.lstPrinter.Text.Split(new char[] { '|' })[0].Trim().Substring(0, 6));
+                        // the printer text before '|', or the whole name if it is shorter. A key
+                        // without a Version value makes ToString throw, which ends in the catch and
+                        // skips the reads below.
+                        string model = this.ucPrinterListWithConfigure1.lstPrinter.Text.Split(new char[] { '|' })[0].Trim();
+                        myreg = myreg.OpenSubKey(model.Substring(0, Math.Min(6, model.Length)));
                         if (myreg != null)
                             this.lblDriverVer.Text = myreg.GetValue("Version").ToString();
                     }
@@ -626,7 +637,7 @@ namespace BRITETO.Printer.FunctionSimple
                         {
                             this.lblFirmwareVer.Text = "V " + receivedData[0] + "." + receivedData[1] + "." + receivedData[2];
                             if (receivedData[3] != 0x00)
-                            { this.lblFirmwareVer.Text += " Bate"; }
+                            { this.lblFirmwareVer.Text += " Beta"; }
                         }
                         else
                         {
@@ -649,7 +660,7 @@ namespace BRITETO.Printer.FunctionSimple
         }
         private string GetProduceDate()
         {
-            string preResult = printer.GetPrinterAnyInfo(Command.DevnameGetInfo1).Replace("\0", "");
+            string preResult = printer.GetPrinterAnyInfo(Command.GET_SN).Replace("\0", "");
             if (preResult.Length < 8)
             {
                 return MyResources.ReciveDataError;

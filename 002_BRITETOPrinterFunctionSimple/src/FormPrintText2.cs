@@ -14,6 +14,11 @@ namespace BRITETO.Printer.FunctionSimple
         private int SendCount;
 
         /// <summary>
+        /// 打印机协议，由主窗体设置
+        /// </summary>
+        public int IsESC = -1;
+
+        /// <summary>
         /// True only when this form opened the port itself. Only such a port is closed on a printer
         /// swap or when the form closes.
         /// </summary>

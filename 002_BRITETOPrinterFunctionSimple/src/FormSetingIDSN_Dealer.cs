@@ -136,11 +136,11 @@ namespace BRITETO.Printer.FunctionSimple
 					// previous text.
 					if (checkPrinterName.Checked)
 					{
-						txtPrinterName.Text = printer.GetPrinterAnyInfo(isTSC ? Command.READ_PRN_NAME_TSC : Command.READ_PRN_NAME);
+						txtPrinterName.Text = printer.GetPrinterAnyInfo(isTSC ? Command.GET_PRINTER_NAME_TSC : Command.GET_PRINTER_NAME);
 					}
 					if (checkFactoryInfo.Checked)
 					{
-						txtFactoryInfo.Text = printer.GetPrinterAnyInfo(isTSC ? Command.READ_MANU_INFO_TSC : Command.READ_MANU_INFO);
+						txtFactoryInfo.Text = printer.GetPrinterAnyInfo(isTSC ? Command.GET_FACTORY_INFO_TSC : Command.GET_FACTORY_INFO);
 					}
 
 
@@ -153,24 +153,24 @@ namespace BRITETO.Printer.FunctionSimple
 						{
 							if (checkPrinterName.Checked)
 							{
-								printer.SetDeviceAnyInfoTSC(txtPrinterName.Text.Trim(), Command.SET_PRN_NAME_TSC, 14);
+								printer.SetDeviceAnyInfoTSC(txtPrinterName.Text.Trim(), Command.SET_PRINTER_NAME_TSC, 14);
 							}
 
 							if (checkFactoryInfo.Checked)
 							{
-								printer.SetDeviceAnyInfoTSC(txtFactoryInfo.Text.Trim(), Command.SET_MANU_INFO_TSC, 14);
+								printer.SetDeviceAnyInfoTSC(txtFactoryInfo.Text.Trim(), Command.SET_FACTORY_INFO_TSC, 14);
 							}
 						}
 						else
 						{
 							if (checkPrinterName.Checked)
 							{
-								printer.SetDeviceAnyInfo(txtPrinterName.Text.Trim(), Command.SET_PRN_NAME);
+								printer.SetDeviceAnyInfo(txtPrinterName.Text.Trim(), Command.SET_PRINTER_NAME);
 							}
 
 							if (checkFactoryInfo.Checked)
 							{
-								printer.SetDeviceAnyInfo(txtFactoryInfo.Text.Trim(), Command.SET_MANU_INFO);
+								printer.SetDeviceAnyInfo(txtFactoryInfo.Text.Trim(), Command.SET_FACTORY_INFO);
 							}
 						}
 

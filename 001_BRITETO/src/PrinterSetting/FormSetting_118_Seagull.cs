@@ -114,6 +114,7 @@ namespace BRITETO.PrinterSetting
 
 		public int WhichProtocol = 0;
 		public bool IsFactory = false;
+		public bool IsCustomer = true;
 
 		private int intSettingCount = 0;
 		private int iVersionValue;
