@@ -9,7 +9,6 @@ using Xunit;
 
 namespace BRITETO.Tests
 {
-    [Collection("Forms")]
     public class FontDownloadTests : StandInTest
     {
         private string NewFile(string name, int size)

@@ -8,7 +8,6 @@ namespace BRITETO.Tests
 {
     // Form tests share one collection: xunit runs collections in parallel, and each ModalWatcher
     // closes every message box it sees.
-    [Collection("Forms")]
     public class FormSetting_SeagullTests : StandInTest
     {
         [Fact]
