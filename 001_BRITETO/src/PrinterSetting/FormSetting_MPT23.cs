@@ -183,13 +183,13 @@ namespace BRITETO.PrinterSetting
             byte[] tempData = new byte[10];
             ////设置蓝牙名称
             int i;
-            for (i = 0; i < 9; i++)
+            for (i = 0; i < 10; i++)
                 tempData[i] = dataReceived[10 + i];
             txtBluetoothName.Text = System.Text.Encoding.Default.GetString(tempData);
 
             ////设置蓝牙配对密码
-            byte[] passwordByte = new byte[4];
-            for (i = 0; i < 4; i++)
+            byte[] passwordByte = new byte[6];
+            for (i = 0; i < 6; i++)
                 passwordByte[i] = dataReceived[20 + i];
 
             txtPassword.Text = System.Text.Encoding.Default.GetString(passwordByte);
@@ -829,7 +829,6 @@ namespace BRITETO.PrinterSetting
             this.tabPage1.Controls.Add(this.label12);
             this.tabPage1.Controls.Add(this.txtBluetoothName);
             this.tabPage1.Controls.Add(this.label11);
-            this.tabPage1.ImageKey = global::BRITETO.Printer.PrinterConfigure.ResourceMine.String1;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.ToolTipText = global::BRITETO.Printer.PrinterConfigure.ResourceMine.String1;
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -925,7 +924,6 @@ namespace BRITETO.PrinterSetting
             this.tabPage3.Controls.Add(this.label20);
             this.tabPage3.Controls.Add(this.cmbPrintDensity);
             this.tabPage3.Controls.Add(this.label10);
-            this.tabPage3.ImageKey = global::BRITETO.Printer.PrinterConfigure.ResourceMine.String1;
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.ToolTipText = global::BRITETO.Printer.PrinterConfigure.ResourceMine.String1;
             this.tabPage3.UseVisualStyleBackColor = true;

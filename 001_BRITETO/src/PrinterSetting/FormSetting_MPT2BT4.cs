@@ -156,8 +156,8 @@ namespace BRITETO.PrinterSetting
             // encoding used when writing them back.
             this.txtBluetoothName.Text = Encoding.Default.GetString(dataTemp);
             //6位简易配对密码28~33
-            byte[] bTest = new byte[4];
-            for (int i = 0; i < 4; i++)
+            byte[] bTest = new byte[6];
+            for (int i = 0; i < 6; i++)
             {
                 bTest[i] = dataReceived[28 + i];
             }
@@ -525,7 +525,7 @@ namespace BRITETO.PrinterSetting
             {
                 if (int.Parse(this.txtMaxLengthFeed.Text.Trim()) > 500)
                 {
-                    this.txtMaxLengthFeed.Text = "65535";
+                    this.txtMaxLengthFeed.Text = "500";
                 }
                 if (int.Parse(this.txtMaxLengthFeed.Text.Trim()) < 0)
                 {
@@ -654,7 +654,6 @@ namespace BRITETO.PrinterSetting
             this.tabPage1.Controls.Add(this.label12);
             this.tabPage1.Controls.Add(this.txtBluetoothName);
             this.tabPage1.Controls.Add(this.label11);
-            this.tabPage1.ImageKey = ResourceMine.String1;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.ToolTipText = ResourceMine.String1;
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -722,7 +721,6 @@ namespace BRITETO.PrinterSetting
             this.tabPage3.Controls.Add(this.label20);
             this.tabPage3.Controls.Add(this.cmbPrintDensity);
             this.tabPage3.Controls.Add(this.label10);
-            this.tabPage3.ImageKey = ResourceMine.String1;
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.ToolTipText = ResourceMine.String1;
             this.tabPage3.UseVisualStyleBackColor = true;
