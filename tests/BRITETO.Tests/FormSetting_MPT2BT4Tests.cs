@@ -7,7 +7,6 @@ using Xunit;
 
 namespace BRITETO.Tests
 {
-    [Collection("Dialogs")]
     public class FormSetting_MPT2BT4Tests : StandInTest
     {
         /// <summary>Opens the dialog as the library's example does, runs the change and writes.</summary>
