@@ -474,8 +474,8 @@ namespace BRITETO.PrinterSetting
             // GetString does not stop at zero bytes, so the padding shows up as '\0' characters in
             // the box. These encode back to zeros on write.
             this.txtBluetoothName.Text = Encoding.Default.GetString(bytes);
-            byte[] buffer2 = new byte[4];
-            for (int j = 0; j < 4; j++)
+            byte[] buffer2 = new byte[6];
+            for (int j = 0; j < 6; j++)
             {
                 buffer2[j] = this.dataReceived[20 + j];
             }
@@ -498,9 +498,9 @@ namespace BRITETO.PrinterSetting
             {
                 this.txtHostName.Enabled = false;
             }
-            if ((this.dataReceived[4] < this.cmbBaudRate.Items.Count) && (this.dataReceived[4] >= 0))
+            if ((this.dataReceived[4] < this.cmbBaudRate.Items.Count - 1) && (this.dataReceived[4] >= 0))
             {
-                this.cmbBaudRate.SelectedIndex = this.dataReceived[4];
+                this.cmbBaudRate.SelectedIndex = this.dataReceived[4] + 1;
             }
             else
             {

@@ -145,8 +145,6 @@ namespace BRITETO.PrinterSetting
             // tabControl1
             // 
             resources.ApplyResources(this.tabControl1, "tabControl1");
-            this.tabControl1.Controls.Add(this.tabPage1);
-            this.tabControl1.Controls.Add(this.tabPage3);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
             // 
@@ -227,6 +225,10 @@ namespace BRITETO.PrinterSetting
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.ToolTipText = BRITETO.Printer.PrinterConfigure.ResourceMine.String1;
             this.tabPage3.UseVisualStyleBackColor = true;
+            // The pages join the tab control only after their ImageKey is set: under Mono that
+            // setter looks the key up in the parent's ImageList, which is null here.
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage3);
             // 
             // label3
             // 
@@ -518,15 +520,15 @@ namespace BRITETO.PrinterSetting
 		
 		private void SplitSetting()
 		{
-			byte[] tmpByte = new byte[17];
-			for(int i = 0 ; i < 16;i ++)
+			byte[] tmpByte = new byte[18];
+			for(int i = 0 ; i < 18;i ++)
 			{
 				tmpByte[i] =dataReceived[10+i];
 			}
 			this.txtBluetoothName.Text = System.Text.Encoding.Default.GetString(tmpByte);
 
-			byte [] tmpPwd = new byte[4];
-			for(int j = 0 ; j < 4 ;j++)
+			byte [] tmpPwd = new byte[6];
+			for(int j = 0 ; j < 6 ;j++)
 			{
 				tmpPwd[j] = dataReceived[10+18+j];
 			}

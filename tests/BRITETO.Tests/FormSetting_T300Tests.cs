@@ -1,0 +1,76 @@
+using System.Text;
+using System.Windows.Forms;
+using BRITETO.Printer.PrinterConfigure;
+using BRITETO.PrinterSetting;
+using Xunit;
+
+namespace BRITETO.Tests
+{
+    // Forms shown from parallel test threads disturb each other under Mono, so form tests share one collection.
+    [Collection("Forms")]
+    public class FormSetting_T300Tests : StandInTest
+    {
+        // Opened as the main window opens it for HM-T300; Load reads the block.
+        private FormSetting_T300 Open(ModalWatcher w)
+        {
+            FormSetting_T300 form = new FormSetting_T300();
+            form.IsCustomer = true;
+            form.SetPrinter(NewPrinter("HM-T300"));
+            w.Keep(form);
+            form.Show();
+            return form;
+        }
+
+        private static void Write(Form form)
+        {
+            ((Button)form.Controls.Find("btnWrite", true)[0]).PerformClick();
+            System.Threading.Thread.Sleep(300);
+        }
+
+        [Fact]
+        public void DensityIsWritten()
+        {
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetting_T300 form = Open(w))
+            {
+                ((ComboBox)form.Controls.Find("cmbPrintDensity", true)[0]).SelectedIndex = 3;
+                Write(form);
+                Assert.Equal(3, standIn.Block[42]);
+                Assert.Equal(new[] { ResourceMine.SettingsSuccess }, w.Messages);
+            }
+        }
+
+        [Fact]
+        public void UntouchedWriteKeepsFullNameAndPin()
+        {
+            Encoding.ASCII.GetBytes("ABCDEFGHIJKLMNOPQR123456").CopyTo(standIn.Block, 10);
+            PrinterStandIn.PrinterStandIn.SetChecksum(standIn.Block);
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetting_T300 form = Open(w))
+            {
+                Write(form);
+                Assert.Equal("ABCDEFGHIJKLMNOPQR123456", Encoding.ASCII.GetString(standIn.Block, 10, 24));
+            }
+        }
+
+        [Fact]
+        public void BlockWithoutMarkOrWithWrongChecksumIsRejected()
+        {
+            standIn.Block[0] = 0x77;
+            PrinterStandIn.PrinterStandIn.SetChecksum(standIn.Block);
+            using (ModalWatcher w = new ModalWatcher())
+            using (Open(w))
+            {
+                Assert.Equal(new[] { ResourceMine.ReadDataNotSucess }, w.Messages);
+            }
+
+            standIn.Block = PrinterStandIn.PrinterStandIn.DefaultBlock();
+            standIn.Block[42] = 2;
+            using (ModalWatcher w = new ModalWatcher())
+            using (Open(w))
+            {
+                Assert.Equal(new[] { ResourceMine.CheckCodeMismatched }, w.Messages);
+            }
+        }
+    }
+}
