@@ -145,6 +145,8 @@ namespace BRITETO.PrinterSetting
             // tabControl1
             // 
             resources.ApplyResources(this.tabControl1, "tabControl1");
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage3);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
             // 
@@ -157,7 +159,6 @@ namespace BRITETO.PrinterSetting
             this.tabPage1.Controls.Add(this.label12);
             this.tabPage1.Controls.Add(this.txtBluetoothName);
             this.tabPage1.Controls.Add(this.label11);
-            this.tabPage1.ImageKey = BRITETO.Printer.PrinterConfigure.ResourceMine.String1;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.ToolTipText = BRITETO.Printer.PrinterConfigure.ResourceMine.String1;
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -221,14 +222,9 @@ namespace BRITETO.PrinterSetting
             this.tabPage3.Controls.Add(this.label20);
             this.tabPage3.Controls.Add(this.cmbPrintDensity);
             this.tabPage3.Controls.Add(this.label10);
-            this.tabPage3.ImageKey = BRITETO.Printer.PrinterConfigure.ResourceMine.String1;
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.ToolTipText = BRITETO.Printer.PrinterConfigure.ResourceMine.String1;
             this.tabPage3.UseVisualStyleBackColor = true;
-            // The pages join the tab control only after their ImageKey is set: under Mono that
-            // setter looks the key up in the parent's ImageList, which is null here.
-            this.tabControl1.Controls.Add(this.tabPage1);
-            this.tabControl1.Controls.Add(this.tabPage3);
             // 
             // label3
             // 
