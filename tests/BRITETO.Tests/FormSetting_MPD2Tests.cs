@@ -6,7 +6,6 @@ using Xunit;
 
 namespace BRITETO.Tests
 {
-    // Forms shown from parallel test threads disturb each other under Mono, so form tests share one collection.
     public class FormSetting_MPD2Tests : StandInTest
     {
         // Opened as the library's example opens it; Load reads the block.

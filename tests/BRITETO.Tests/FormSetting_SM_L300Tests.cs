@@ -5,7 +5,6 @@ using Xunit;
 
 namespace BRITETO.Tests
 {
-    // Forms shown from parallel test threads disturb each other under Mono, so form tests share one collection.
     public class FormSetting_SM_L300Tests : StandInTest
     {
         [Fact]

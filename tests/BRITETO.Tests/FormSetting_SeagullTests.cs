@@ -6,8 +6,6 @@ using Xunit;
 
 namespace BRITETO.Tests
 {
-    // Form tests share one collection: xunit runs collections in parallel, and each ModalWatcher
-    // closes every message box it sees.
     public class FormSetting_SeagullTests : StandInTest
     {
         [Fact]

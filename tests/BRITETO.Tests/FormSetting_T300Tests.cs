@@ -6,7 +6,6 @@ using Xunit;
 
 namespace BRITETO.Tests
 {
-    // Forms shown from parallel test threads disturb each other under Mono, so form tests share one collection.
     public class FormSetting_T300Tests : StandInTest
     {
         // Opened as the main window opens it for HM-T300; Load reads the block.
