@@ -120,7 +120,7 @@ namespace BRITETO.Printer.Settings
             this.openFileDialog1.FilterIndex = 1;
             this.openFileDialog1.Multiselect = true;
             int imageMaxCount = 32;
-            int cntIndex = -1;
+            int cntIndex = 0;
             int bytesPerLine = 0;
             int fileSizeFBytes = 0;
             int originalFileSize = 0;

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+using BRITETO.Printer;
+using BRITETO.Printer.PrinterConfigure;
+using BRITETO.Printer.Settings;
+using BRITETO.PrinterSetting;
+using Xunit;
+
+namespace BRITETO.Tests
+{
+    public class ImageTests : StandInTest
+    {
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>Answers the next file dialog with these files, as typed into its file name box.</summary>
+        private static void ChooseFiles(ModalWatcher w, IEnumerable<string> files)
+        {
+            w.OnDialog = dialog =>
+            {
+                foreach (Control c in dialog.Controls)
+                {
+                    ComboBox name = c as ComboBox;
+                    if (name != null && name.GetType() == typeof(ComboBox) && name.DropDownStyle == ComboBoxStyle.DropDown)
+                    {
+                        name.Text = "\"" + string.Join("\" \"", files) + "\"";
+                    }
+                }
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+        }
+
+        private static List<string> ListItems(ListBox list)
+        {
+            List<string> items = new List<string>();
+            foreach (object item in list.Items)
+            {
+                items.Add(item.ToString());
+            }
+            return items;
+        }
+
+        [Fact]
+        public void TemplateManagementListsPrintsAndDeletesStoredImages()
+        {
+            standIn.Images["01"] = new byte[100];
+            standIn.Images["02"] = new byte[100];
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormTempletManage form = new FormTempletManage())
+            {
+                w.Keep(form);
+                form.SetPrinter(NewPrinter("HM-A300"));
+                form.Show();
+                ListBox list = Find<ListBox>(form, "lstImages");
+                Assert.Equal(new[] { "01", "02" }, ListItems(list));
+
+                list.SetSelected(1, true);
+                Find<Button>(form, "btnPrint").PerformClick();
+                Thread.Sleep(300);
+                Assert.Contains("graphics 02 printed", standIn.Lines);
+
+                Find<Button>(form, "btnDelete").PerformClick();
+                Assert.Equal(new[] { "01" }, new List<string>(standIn.Images.Keys));
+                Assert.Equal(new[] { "01" }, ListItems(list));
+                Assert.Empty(w.Messages);
+            }
+        }
+
+        [Fact]
+        public void TemplateManagementDownloadsABitmapInGMode()
+        {
+            string file = Bitmap("logo.bmp", 200, 100);
+            List<string> messages = null;
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormTempletManage form = new FormTempletManage())
+            {
+                w.Keep(form);
+                form.SetPrinter(NewPrinter("HM-A300"));
+                form.Show();
+                // The download dialog: files chosen, then the download runs on a worker thread
+                // that reports through Invoke, so messages are pumped until its message box.
+                w.OnDialog = dialog =>
+                {
+                    using (ModalWatcher inner = new ModalWatcher())
+                    {
+                        ChooseFiles(inner, new[] { file });
+                        Find<Button>(dialog, "btnSelectFile").PerformClick();
+                        Find<Button>(dialog, "btnDownloadG").PerformClick();
+                        DateTime end = DateTime.Now.AddSeconds(10);
+                        while (inner.Messages.Count == 0 && DateTime.Now < end)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(20);
+                        }
+                        messages = inner.Messages;
+                    }
+                };
+                Find<Button>(form, "btnDownload").PerformClick();
+
+                Assert.Equal(new[] { ResourceMine.ImageDownloadSuccess }, messages);
+                Assert.Equal(25 * 100, standIn.Images["01"].Length);
+                Assert.Contains("graphics 01 printed", standIn.Lines);
+                Assert.Equal(new[] { "01" }, ListItems(Find<ListBox>(form, "lstImages")));
+            }
+        }
+
+        private int NoSpaceWarnings(BasePrinter printer, bool isDownloadFMode, List<string> files)
+        {
+            int count = 0;
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormDownloadImages form = new FormDownloadImages(printer, isDownloadFMode, 0))
+            {
+                w.Keep(form);
+                form.Show();
+                ChooseFiles(w, files);
+                Find<Button>(form, "btnSelectFile").PerformClick();
+                Assert.Equal(files.Count, Find<ListBox>(form, "lstFileNames").Items.Count);
+                foreach (string message in w.Messages)
+                {
+                    count += message.Contains(ResourceMine.ImageErrror_NoEnoughSpace) ? 1 : 0;
+                }
+            }
+            return count;
+        }
+
+        [Fact]
+        public void SpaceWarningComesWithTheFirstImageTooMany()
+        {
+            List<string> files = new List<string>();
+            for (int i = 0; i < 33; i++)
+            {
+                files.Add(Bitmap(i + ".bmp", 8, 8));
+            }
+            for (int i = 0; i < 30; i++)
+            {
+                standIn.Images[(10 + i).ToString()] = new byte[8];
+            }
+            BasePrinter printer = NewPrinter("TP805");
+            // F mode checks only the 32-image limit: the 33rd file is one too many.
+            Assert.Equal(1, NoSpaceWarnings(printer, true, files));
+            // G mode with 30 images stored leaves room for 2: the third file is one too many.
+            Assert.Equal(1, NoSpaceWarnings(printer, false, files.GetRange(0, 3)));
+            printer.ClosePort();
+        }
+    }
+}
