@@ -432,9 +432,21 @@ namespace BRITETO.Printer.FunctionSimple
             string culture = Thread.CurrentThread.CurrentUICulture.Name.ToString();
             // Help/<culture>.htm beside the program; the English page for other cultures.
             string help = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", culture + ".htm");
+            if (!System.IO.File.Exists(help))
+            {
+                help = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "en-US.htm");
+            }
             try
             {
-                System.Diagnostics.Process.Start(System.IO.File.Exists(help) ? help : System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "en-US.htm"));
+                // Mono's shell execute does not hand a document to the desktop, so on Unix xdg-open does.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + help + "\"");
+                }
+                else
+                {
+                    System.Diagnostics.Process.Start(help);
+                }
             }
             catch (Exception exception)
             {

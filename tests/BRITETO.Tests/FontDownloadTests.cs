@@ -19,52 +19,6 @@ namespace BRITETO.Tests
             return dir + name;
         }
 
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>Fills Mono's open file dialog with a path and presses its Open button.</summary>
-        private static void Choose(Form dialog, string path)
-        {
-            foreach (Control c in All(dialog))
-            {
-                if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
-                {
-                    c.Text = path;
-                }
-            }
-            foreach (Control c in All(dialog))
-            {
-                if (c is Button && c.Text == "Open")
-                {
-                    ((Button)c).PerformClick();
-                }
-            }
-        }
-
-        private static System.Collections.Generic.List<Control> All(Control parent)
-        {
-            System.Collections.Generic.List<Control> list = new System.Collections.Generic.List<Control>();
-            foreach (Control c in parent.Controls)
-            {
-                list.Add(c);
-                list.AddRange(All(c));
-            }
-            return list;
-        }
-
-        /// <summary>The worker reports through Invoke, so messages are pumped while waiting.</summary>
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         private void Download(FormDownloadFonts form, string path, string message)
         {
             using (ModalWatcher w = new ModalWatcher())

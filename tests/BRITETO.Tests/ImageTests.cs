@@ -12,28 +12,6 @@ namespace BRITETO.Tests
 {
     public class ImageTests : StandInTest
     {
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>Answers the next file dialog with these files, as typed into its file name box.</summary>
-        private static void ChooseFiles(ModalWatcher w, IEnumerable<string> files)
-        {
-            w.OnDialog = dialog =>
-            {
-                foreach (Control c in dialog.Controls)
-                {
-                    ComboBox name = c as ComboBox;
-                    if (name != null && name.GetType() == typeof(ComboBox) && name.DropDownStyle == ComboBoxStyle.DropDown)
-                    {
-                        name.Text = "\"" + string.Join("\" \"", files) + "\"";
-                    }
-                }
-                ((Button)dialog.AcceptButton).PerformClick();
-            };
-        }
-
         private static List<string> ListItems(ListBox list)
         {
             List<string> items = new List<string>();
@@ -87,15 +65,10 @@ namespace BRITETO.Tests
                 {
                     using (ModalWatcher inner = new ModalWatcher())
                     {
-                        ChooseFiles(inner, new[] { file });
+                        inner.OnDialog = d => Choose(d, file);
                         Find<Button>(dialog, "btnSelectFile").PerformClick();
                         Find<Button>(dialog, "btnDownloadG").PerformClick();
-                        DateTime end = DateTime.Now.AddSeconds(10);
-                        while (inner.Messages.Count == 0 && DateTime.Now < end)
-                        {
-                            Application.DoEvents();
-                            Thread.Sleep(20);
-                        }
+                        Pump(() => inner.Messages.Count > 0);
                         messages = inner.Messages;
                     }
                 };
@@ -116,7 +89,7 @@ namespace BRITETO.Tests
             {
                 w.Keep(form);
                 form.Show();
-                ChooseFiles(w, files);
+                w.OnDialog = d => Choose(d, files.ToArray());
                 Find<Button>(form, "btnSelectFile").PerformClick();
                 Assert.Equal(files.Count, Find<ListBox>(form, "lstFileNames").Items.Count);
                 foreach (string message in w.Messages)

@@ -16,6 +16,7 @@ namespace BRITETO.Tests
     {
         private readonly Timer timer = new Timer();
         private readonly List<Form> known = new List<Form>();
+        private readonly List<Form> handled = new List<Form>();
         public readonly List<string> Messages = new List<string>();
 
         /// <summary>Called with each dialog (not a message box) that opens; the dialog is closed after it unless the action closed it.</summary>
@@ -40,13 +41,14 @@ namespace BRITETO.Tests
 
         private void Tick(object sender, EventArgs e)
         {
+            // A dialog that is hidden again may come back (Mono reuses its file dialog form).
+            handled.RemoveAll(f => !f.Visible);
             foreach (Form f in ToList())
             {
-                if (known.Contains(f) || !f.Visible)
+                if (known.Contains(f) || handled.Contains(f) || !f.Visible)
                 {
                     continue;
                 }
-                known.Add(f);
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null)
                 {
@@ -59,6 +61,10 @@ namespace BRITETO.Tests
                 if (!f.IsDisposed)
                 {
                     f.Close();
+                }
+                if (f.Visible)
+                {
+                    handled.Add(f);
                 }
             }
         }

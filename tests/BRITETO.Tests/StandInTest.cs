@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using BRITETO.EntLib.Ports;
 using BRITETO.Printer;
 
@@ -14,6 +17,23 @@ namespace BRITETO.Tests
     {
         protected readonly PrinterStandIn.PrinterStandIn standIn = new PrinterStandIn.PrinterStandIn(0, 0);
         protected readonly string dir = Path.Combine(Path.GetTempPath(), "britetotest" + Guid.NewGuid().ToString("N")) + "/";
+
+        /// <summary>
+        /// The program's loggers name their files after the entry assembly, which a test domain
+        /// lacks. Executing this assembly's empty Main once makes it the entry assembly, as the
+        /// program's exe is when the program runs.
+        /// </summary>
+        static StandInTest()
+        {
+            if (System.Reflection.Assembly.GetEntryAssembly() == null)
+            {
+                AppDomain.CurrentDomain.ExecuteAssembly(typeof(StandInTest).Assembly.Location);
+            }
+        }
+
+        public static void Main()
+        {
+        }
 
         protected StandInTest()
         {
@@ -53,6 +73,46 @@ namespace BRITETO.Tests
                 bmp.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
             }
             return path;
+        }
+
+        protected static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>Answers Mono's open file dialog: types the paths into its file name box and accepts.</summary>
+        protected static void Choose(Form dialog, params string[] paths)
+        {
+            foreach (Control c in All(dialog))
+            {
+                if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                {
+                    c.Text = paths.Length == 1 ? paths[0] : "\"" + string.Join("\" \"", paths) + "\"";
+                }
+            }
+            ((Button)dialog.AcceptButton).PerformClick();
+        }
+
+        protected static List<Control> All(Control parent)
+        {
+            List<Control> list = new List<Control>();
+            foreach (Control c in parent.Controls)
+            {
+                list.Add(c);
+                list.AddRange(All(c));
+            }
+            return list;
+        }
+
+        /// <summary>The worker reports through Invoke, so messages are pumped while waiting.</summary>
+        protected static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
     }
 }
