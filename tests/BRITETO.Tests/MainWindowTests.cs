@@ -89,6 +89,7 @@ namespace BRITETO.Tests
                     Click((Form)dialog, "btnOK");
                 };
                 Click(form, "btnAdd");
+                Assert.False(Find<Button>(form, "btnTempletManage").Visible);
                 Click(form, "btnAdd");
                 w.OnDialog = dialog =>
                 {
@@ -106,6 +107,7 @@ namespace BRITETO.Tests
                 Assert.Equal("HM-T300 | TCP/IP 127.0.0.1," + standIn.Port, list.Text);
                 Click(form, "btnPrintConfigInfo");
             }
+            Thread.Sleep(300);
             Assert.Contains("self-test page printed", standIn.Lines);
         }
 

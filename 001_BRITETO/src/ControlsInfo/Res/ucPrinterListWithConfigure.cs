@@ -133,6 +133,8 @@ namespace BRITETO.ControlsInfo.Res
             xmlPrinters.Insert("/Printers", "Printer", "ID", newRow["ID"].ToString());
             SavePrinter(newRow, frm);
             dtPrinters.Rows.Add(newRow);
+            // Cleared first, so the change is raised even when the new row is already selected.
+            lstPrinter.SelectedIndex = -1;
             lstPrinter.SelectedIndex = dtPrinters.Rows.Count - 1;
         }
 
@@ -172,6 +174,8 @@ namespace BRITETO.ControlsInfo.Res
             }
             xmlPrinters.Delete(PrinterNode(CurrentRow["ID"].ToString()), "");
             dtPrinters.Rows.Remove(CurrentRow);
+            // The next printer may take the same index, which raises no change.
+            lstPrinter_SelectedIndexChanged(sender, e);
         }
     }
 }
