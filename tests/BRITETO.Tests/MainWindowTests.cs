@@ -47,11 +47,6 @@ namespace BRITETO.Tests
             list.SelectedIndex = list.FindString(model);
         }
 
-        private static void Click(Form form, string button)
-        {
-            Find<Button>(form, button).PerformClick();
-        }
-
         [Fact]
         public void StartsWithTheKeptPrintersAndTheButtonsOfTheModelAndTheStartType()
         {
@@ -86,7 +81,7 @@ namespace BRITETO.Tests
                     Find<ComboBox>(dialog, "cmbPortType").Text = "TCP/IP";
                     Find<TextBox>(dialog, "txtIP").Text = "127.0.0.1";
                     Find<TextBox>(dialog, "txtPort").Text = standIn.Port.ToString();
-                    Click((Form)dialog, "btnOK");
+                    Click(dialog, "btnOK");
                 };
                 Click(form, "btnAdd");
                 Assert.False(Find<Button>(form, "btnTempletManage").Visible);
@@ -94,7 +89,7 @@ namespace BRITETO.Tests
                 w.OnDialog = dialog =>
                 {
                     Find<ComboBox>(dialog, "cmbPrinterType").Text = "LPQ58";
-                    Click((Form)dialog, "btnOK");
+                    Click(dialog, "btnOK");
                 };
                 Click(form, "btnModify");
                 Click(form, "btnDelete");

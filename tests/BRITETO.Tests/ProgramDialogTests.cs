@@ -16,11 +16,6 @@ namespace BRITETO.Tests
     /// </summary>
     public class ProgramDialogTests : StandInTest
     {
-        private static void Click(Control form, string button)
-        {
-            Find<Button>(form, button).PerformClick();
-        }
-
         private bool Received(string text)
         {
             Thread.Sleep(300);

@@ -80,6 +80,11 @@ namespace BRITETO.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
+        protected static void Click(Control form, string button)
+        {
+            Find<Button>(form, button).PerformClick();
+        }
+
         /// <summary>Answers Mono's open file dialog: types the paths into its file name box and accepts.</summary>
         protected static void Choose(Form dialog, params string[] paths)
         {
