@@ -468,6 +468,8 @@ namespace BRITETO.Printer.FunctionSimple
             }
             catch (Exception ex)
             {
+                TimControl.Stop();
+                btnClear.Enabled = true;
                 MessageBox.Show(enterNumbers + ex);
                 return;
             }

@@ -54,7 +54,7 @@ namespace BRITETO.Tests
         }
 
         [Fact]
-        public void PrintTextSendsInALoopUntilStopped()
+        public void PrintTextSendsInALoopUntilStoppedAndRefusesAWrongIntervalOnce()
         {
             using (ModalWatcher w = new ModalWatcher())
             using (FormPrintText2 form = OpenPrintText(w))
@@ -69,10 +69,16 @@ namespace BRITETO.Tests
                 Assert.Equal(MyResources.btnStart, Find<Button>(form, "btnSending").Text);
                 Assert.StartsWith(MyResources.complete, Find<Label>(form, "lblCount").Text);
                 Assert.Empty(w.Messages);
+                int sent = standIn.Lines.FindAll(line => line == "initialize").Count;
+                // A wrong interval keeps the last one (500 ms) and must stop the timer.
+                Find<TextBox>(form, "txtTimeSet").Text = "x";
+                Click(form, "btnSending");
+                DateTime end = DateTime.Now.AddSeconds(1.5);
+                Pump(() => DateTime.Now > end);
+                Assert.StartsWith(MyResources.enterNumbers, Assert.Single(w.Messages));
+                Assert.Equal(sent, standIn.Lines.FindAll(line => line == "initialize").Count);
+                Assert.True(Find<Button>(form, "btnClear").Enabled);
             }
-            int sent = standIn.Lines.FindAll(line => line == "initialize").Count;
-            Thread.Sleep(1000);
-            Assert.Equal(sent, standIn.Lines.FindAll(line => line == "initialize").Count);
         }
 
         [Fact]
