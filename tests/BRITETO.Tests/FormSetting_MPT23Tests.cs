@@ -39,6 +39,27 @@ namespace BRITETO.Tests
         }
 
         [Fact]
+        public void NumberBoxClearedOrGivenAPointTakesTheNumberTypedAfter()
+        {
+            ModalWatcher w = OpenChangeAndWrite(form =>
+            {
+                foreach (string box in new[] { "txtStandBy", "txtPowerDown", "txtMaxLengthFeed", "txtMaxMarkLength" })
+                {
+                    TextBox text = Find<TextBox>(form, box);
+                    text.Text = "";
+                    text.Text = "1.";
+                    text.Text = "300";
+                }
+            });
+
+            Assert.Equal(new[] { ResourceMine.SettingsSuccess }, w.Messages);
+            for (int i = 26; i <= 32; i += 2)
+            {
+                Assert.Equal(300, standIn.Block[i] + 256 * standIn.Block[i + 1]);
+            }
+        }
+
+        [Fact]
         public void BluetoothNameAndPinReadAndWrittenBackStayTheSame()
         {
             Encoding.ASCII.GetBytes("Printer-10").CopyTo(standIn.Block, 10);

@@ -47,6 +47,27 @@ namespace BRITETO.Tests
         }
 
         [Fact]
+        public void NumberBoxClearedOrGivenAPointTakesTheNumberTypedAfter()
+        {
+            ModalWatcher w = OpenChangeAndWrite(form =>
+            {
+                foreach (string box in new[] { "txtStandBy", "txtPowerDown", "txtMaxLengthFeed", "txtMaxMarkLength" })
+                {
+                    TextBox text = Find<TextBox>(form, box);
+                    text.Text = "";
+                    text.Text = "1.";
+                    text.Text = "300";
+                }
+            });
+
+            Assert.Equal(new[] { ResourceMine.SettingsSuccess }, w.Messages);
+            for (int i = 34; i <= 40; i += 2)
+            {
+                Assert.Equal(300, standIn.Block[i] + 256 * standIn.Block[i + 1]);
+            }
+        }
+
+        [Fact]
         public void PinReadAndWrittenBackStaysTheSame()
         {
             Encoding.ASCII.GetBytes("123456").CopyTo(standIn.Block, 28);

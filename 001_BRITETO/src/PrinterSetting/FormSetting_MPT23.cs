@@ -652,6 +652,12 @@ namespace BRITETO.PrinterSetting
         {
             // Runs on TextChanged. Setting Text here raises TextChanged again, and the second pass
             // leaves a value that is already in range unchanged.
+            // Empty or unparseable text is left unchanged. Only numbers are clamped.
+            int value;
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out value))
+            {
+                return;
+            }
             if (sender == txtMaxMarkLength)
             {
                 if (int.Parse(txtMaxMarkLength.Text.Trim()) > 65535)

@@ -510,6 +510,12 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         private void CheckValue(object sender, EventArgs e)
         {
+            // Empty or unparseable text is left unchanged. Only numbers are clamped.
+            int value;
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out value))
+            {
+                return;
+            }
             if (sender == this.txtMaxMarkLength)
             {
                 if (int.Parse(this.txtMaxMarkLength.Text.Trim()) > 65535)
