@@ -60,6 +60,14 @@ namespace BRITETO.Tests
         }
 
         [Fact]
+        public void FeedLengthOverItsBoundIsWrittenAsTheBound()
+        {
+            OpenChangeAndWrite(form => Find<TextBox>(form, "txtMaxLengthFeed").Text = "600");
+
+            Assert.Equal(500, standIn.Block[30] + 256 * standIn.Block[31]);
+        }
+
+        [Fact]
         public void BluetoothNameAndPinReadAndWrittenBackStayTheSame()
         {
             Encoding.ASCII.GetBytes("Printer-10").CopyTo(standIn.Block, 10);

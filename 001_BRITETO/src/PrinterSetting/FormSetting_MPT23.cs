@@ -673,7 +673,7 @@ namespace BRITETO.PrinterSetting
             {
                 if (int.Parse(txtMaxLengthFeed.Text.Trim()) > 500)
                 {
-                    txtMaxLengthFeed.Text = "65535";
+                    txtMaxLengthFeed.Text = "500";
                 }
                 if (int.Parse(txtMaxLengthFeed.Text.Trim()) < 0)
                 {
@@ -1119,6 +1119,8 @@ namespace BRITETO.PrinterSetting
             // 
             resources.ApplyResources(this.txtMaxLengthFeed, "txtMaxLengthFeed");
             this.txtMaxLengthFeed.Name = "txtMaxLengthFeed";
+            this.txtMaxLengthFeed.TextChanged += new System.EventHandler(this.CheckValue);
+            this.txtMaxLengthFeed.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckImportNumber);
             // 
             // label24
             // 
