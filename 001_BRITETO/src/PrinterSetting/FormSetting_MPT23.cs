@@ -424,31 +424,30 @@ namespace BRITETO.PrinterSetting
             cmd[0] = 0x12;
             cmd[1] = 0x63;
 
-            if (!printer.IsPortOpen)
-            {
-                printer.OpenPort();
-            }
-
-            if (!printer.IsPortOpen)
-            {
-                MessageBox.Show(ResourceMine.connectFailure);
-                return;
-            }
-
-            // Must come after the port is confirmed open, so a connect failure leaves the block as
-            // it was read.
-            this.ReplacePrintSetting(); //写入数据的替换
-
-            //创建校验和
-            int tempSum = this.CreateCKSum();
-            // The checksum must be computed after ReplacePrintSetting. Otherwise bytes 254–255
-            // would hold the sum of the old values and would not match the block being sent.
-            dataReceived[dataReceived.Length - 2] = (byte)(tempSum % 256);
-            dataReceived[dataReceived.Length - 1] = (byte)(tempSum / 256);
             #region 打印机setting命令
-
             try
             {
+                if (!printer.IsPortOpen)
+                {
+                    printer.OpenPort();
+                }
+
+                if (!printer.IsPortOpen)
+                {
+                    MessageBox.Show(ResourceMine.connectFailure);
+                    return;
+                }
+
+                // Must come after the port is confirmed open, so a connect failure leaves the block as
+                // it was read.
+                this.ReplacePrintSetting(); //写入数据的替换
+
+                //创建校验和
+                int tempSum = this.CreateCKSum();
+                // The checksum must be computed after ReplacePrintSetting. Otherwise bytes 254–255
+                // would hold the sum of the old values and would not match the block being sent.
+                dataReceived[dataReceived.Length - 2] = (byte)(tempSum % 256);
+                dataReceived[dataReceived.Length - 1] = (byte)(tempSum / 256);
                 // Only the first 258 bytes of this buffer are sent: 2 command bytes plus the
                 // 256-byte block.
                 byte[] command = new byte[270];
@@ -468,6 +467,15 @@ namespace BRITETO.PrinterSetting
                     MessageBox.Show(ResourceMine.SettingsSuccess);
                     this.Close();
                 }
+            }
+            catch (FormatException)
+            {
+                // A number box that is empty, not an integer or too large: nothing was sent.
+                MessageBox.Show(ResourceMine.SettingsFailure);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show(ResourceMine.SettingsFailure);
             }
             finally
             {

@@ -317,27 +317,27 @@ namespace BRITETO.PrinterSetting
             buffer[0] = 0x12;
             buffer[1] = 0x63;
 
-            if (!printer.IsPortOpen)
-            {
-                printer.OpenPort();
-            }
-
-            if (!printer.IsPortOpen)
-            {
-                MessageBox.Show(ResourceMine.connectFailure);
-                return;
-            }
-
-            ReplacePrintSetting();
-            // The checksum must be computed after ReplacePrintSetting, because it covers the
-            // edited bytes. Bytes 0..253 are summed; the low byte goes to 254 and the high byte to
-            // 255. For example, a sum of 4660 (0x1234) stores 0x34 at 254 and 0x12 at 255. The
-            // largest possible sum is 254 * 255 = 64770, so the high byte always fits.
-            int ckSum = CreateCKSum();
-            dataReceived[254] = (byte)(ckSum % 256);
-            dataReceived[255] = (byte)(ckSum / 256);
             try
             {
+                if (!printer.IsPortOpen)
+                {
+                    printer.OpenPort();
+                }
+
+                if (!printer.IsPortOpen)
+                {
+                    MessageBox.Show(ResourceMine.connectFailure);
+                    return;
+                }
+
+                ReplacePrintSetting();
+                // The checksum must be computed after ReplacePrintSetting, because it covers the
+                // edited bytes. Bytes 0..253 are summed; the low byte goes to 254 and the high byte to
+                // 255. For example, a sum of 4660 (0x1234) stores 0x34 at 254 and 0x12 at 255. The
+                // largest possible sum is 254 * 255 = 64770, so the high byte always fits.
+                int ckSum = CreateCKSum();
+                dataReceived[254] = (byte)(ckSum % 256);
+                dataReceived[255] = (byte)(ckSum / 256);
                 // The 0x12 0x63 command goes first, and the 256-byte block follows only if it was
                 // accepted.
                 iRet = printer.WriteData(buffer, buffer.Length);
@@ -360,6 +360,15 @@ namespace BRITETO.PrinterSetting
                     MessageBox.Show(ResourceMine.SettingsSuccess);
                     this.Close();
                 }
+            }
+            catch (FormatException)
+            {
+                // A number box that is empty, not an integer or too large: nothing was sent.
+                MessageBox.Show(ResourceMine.SettingsFailure);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show(ResourceMine.SettingsFailure);
             }
             finally
             {
