@@ -39,6 +39,22 @@ namespace BRITETO.Tests
         }
 
         [Fact]
+        public void EmptyBoxFailsAndTheNextWriteGoesThrough()
+        {
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetting_T300 form = Open(w))
+            {
+                Find<TextBox>(form, "txtStandBy").Text = "";
+                Write(form);
+                Find<TextBox>(form, "txtStandBy").Text = "300";
+                Write(form);
+                Assert.Equal(0x2C, standIn.Block[34]);
+                Assert.Equal(0x01, standIn.Block[35]);
+                Assert.Equal(new[] { ResourceMine.SettingsFailure, ResourceMine.SettingsSuccess }, w.Messages);
+            }
+        }
+
+        [Fact]
         public void UntouchedWriteKeepsFullNameAndPin()
         {
             Encoding.ASCII.GetBytes("ABCDEFGHIJKLMNOPQR123456").CopyTo(standIn.Block, 10);

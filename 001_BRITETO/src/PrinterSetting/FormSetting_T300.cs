@@ -638,29 +638,29 @@ namespace BRITETO.PrinterSetting
             commandBytes[0] = 0x12;
             commandBytes[1] = 0x63;
 
-            if (!printer.IsPortOpen)
-            {
-                printer.OpenPort();
-            }
-
-            if (!printer.IsPortOpen)
-            {
-                MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure);
-
-                return;
-            }
-
-            ReplacePrintSetting();
-            // ReplacePrintSetting must run first so the checksum covers the edited fields. The
-            // buffer must already hold a block from ReadSettings.
-            int checkNUM = CreateCKSum();
-
-            dataReceived[254] = (byte)(checkNUM % 256);
-            dataReceived[255] = (byte)(checkNUM / 256);
-
-
             try
             {
+                if (!printer.IsPortOpen)
+                {
+                    printer.OpenPort();
+                }
+
+                if (!printer.IsPortOpen)
+                {
+                    MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure);
+
+                    return;
+                }
+
+                ReplacePrintSetting();
+                // ReplacePrintSetting must run first so the checksum covers the edited fields. The
+                // buffer must already hold a block from ReadSettings.
+                int checkNUM = CreateCKSum();
+
+                dataReceived[254] = (byte)(checkNUM % 256);
+                dataReceived[255] = (byte)(checkNUM / 256);
+
+
                 IsSucess = printer.WriteData(commandBytes, commandBytes.Length);
                 if (!IsSucess)
                 {
@@ -681,6 +681,15 @@ namespace BRITETO.PrinterSetting
                         this.Close();
                     }
                 }
+            }
+            catch (FormatException)
+            {
+                // An empty or non-numeric box stops ReplacePrintSetting, and nothing is written.
+                MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure);
             }
             finally
             {
