@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 using System.Windows.Forms;
 using BRITETO.Printer.PrinterConfigure;
@@ -34,6 +35,33 @@ namespace BRITETO.Tests
                 ((ComboBox)form.Controls.Find("cmbPrintDensity", true)[0]).SelectedIndex = 3;
                 Write(form);
                 Assert.Equal(3, standIn.Block[42]);
+                Assert.Equal(new[] { ResourceMine.SettingsSuccess }, w.Messages);
+            }
+        }
+
+        // Keys typed into a box of the printer page: each goes to the box as a WM_CHAR message.
+        private static void Type(Form form, string box, string keys)
+        {
+            TextBox text = Find<TextBox>(form, box);
+            text.SelectAll();
+            foreach (char c in keys)
+            {
+                Message m = Message.Create(text.Handle, 0x0102, (IntPtr)c, IntPtr.Zero);
+                text.WindowTarget.OnMessage(ref m);
+            }
+        }
+
+        [Fact]
+        public void TypedNumbersAreFilteredAndClamped()
+        {
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetting_T300 form = Open(w))
+            {
+                Type(form, "txtStandBy", "1.5");
+                Type(form, "txtLabelPWM", "300");
+                Write(form);
+                Assert.Equal(15, standIn.Block[34]);
+                Assert.Equal(100, standIn.Block[212]);
                 Assert.Equal(new[] { ResourceMine.SettingsSuccess }, w.Messages);
             }
         }

@@ -236,6 +236,8 @@ namespace BRITETO.PrinterSetting
             // 
             resources.ApplyResources(this.txtLabelPWM, "txtLabelPWM");
             this.txtLabelPWM.Name = "txtLabelPWM";
+            this.txtLabelPWM.TextChanged += new System.EventHandler(this.CheckValue);
+            this.txtLabelPWM.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckImportNumber);
             // 
             // label9
             // 
@@ -754,7 +756,7 @@ namespace BRITETO.PrinterSetting
             this.dataReceived[138] = (byte)((Convert.ToInt32(this.txtFeedAfterLocation.Text) * 8) % 256);
             this.dataReceived[139] = (byte)((Convert.ToInt32(this.txtFeedAfterLocation.Text) * 8) / 256);
 
-            // Text above 255 makes byte.Parse throw.
+            // CheckValue keeps numbers within 0 to 100. Other text makes byte.Parse throw.
             this.dataReceived[212] = (byte)(byte.Parse(this.txtLabelPWM.Text));
 
        	
@@ -776,10 +778,10 @@ namespace BRITETO.PrinterSetting
         private static byte[] writeByte = new byte[5];
         private void CheckImportNumber(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            // Only digits, '.' and backspace (8) get through. Pasted text skips this filter.
+            // Only digits and backspace (8) get through. Pasted text skips this filter.
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
-                if (e.KeyChar != '.' && e.KeyChar != 8)
+                if (e.KeyChar != 8)
                 {
                     e.Handled = true;
                 }
