@@ -67,7 +67,7 @@ namespace BRITETO.Tests
         }
 
         [Fact]
-        public void EmptyBoxFailsAndTheNextWriteGoesThrough()
+        public void EmptyOrTooLargeBoxFailsAndTheNextWriteGoesThrough()
         {
             using (ModalWatcher w = new ModalWatcher())
             using (FormSetting_T300 form = Open(w))
@@ -75,10 +75,12 @@ namespace BRITETO.Tests
                 Find<TextBox>(form, "txtStandBy").Text = "";
                 Write(form);
                 Find<TextBox>(form, "txtStandBy").Text = "300";
+                Find<TextBox>(form, "txtPowerDown").Text = "99999999999";
                 Write(form);
-                Assert.Equal(0x2C, standIn.Block[34]);
-                Assert.Equal(0x01, standIn.Block[35]);
-                Assert.Equal(new[] { ResourceMine.SettingsFailure, ResourceMine.SettingsSuccess }, w.Messages);
+                Find<TextBox>(form, "txtPowerDown").Text = "600";
+                Write(form);
+                Assert.Equal(new byte[] { 0x2C, 0x01, 0x58, 0x02 }, new[] { standIn.Block[34], standIn.Block[35], standIn.Block[36], standIn.Block[37] });
+                Assert.Equal(new[] { ResourceMine.SettingsFailure, ResourceMine.SettingsFailure, ResourceMine.SettingsSuccess }, w.Messages);
             }
         }
 
