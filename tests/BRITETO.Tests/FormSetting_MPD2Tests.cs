@@ -39,6 +39,24 @@ namespace BRITETO.Tests
         }
 
         [Fact]
+        public void EmptyOrTooLargeTimerFailsAndTheNextWriteGoesThrough()
+        {
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetting_MPD2 form = Open(w))
+            {
+                Find<TextBox>(form, "txtStandBy").Text = "";
+                Write(form);
+                Find<TextBox>(form, "txtStandBy").Text = "300";
+                Find<TextBox>(form, "txtPowerDown").Text = "99999999999";
+                Write(form);
+                Find<TextBox>(form, "txtPowerDown").Text = "600";
+                Write(form);
+                Assert.Equal(new byte[] { 0x2C, 0x01, 0x58, 0x02 }, new[] { standIn.Block[26], standIn.Block[27], standIn.Block[28], standIn.Block[29] });
+                Assert.Equal(new[] { ResourceMine.SettingsFailure, ResourceMine.SettingsFailure, ResourceMine.SettingsSuccess }, w.Messages);
+            }
+        }
+
+        [Fact]
         public void UntouchedWriteKeepsBaudRateAndPin()
         {
             standIn.Block[4] = 3;

@@ -74,16 +74,16 @@ namespace BRITETO.PrinterSetting
             }
             else
             {
-                this.ReplacePrintSetting();
-                int num = this.CreateCKSum();
-                // The checksum is the sum of bytes 0 to 0xFD, stored little-endian at 0xFE/0xFF.
-                // It must be computed after ReplacePrintSetting, or the printer gets a sum of the
-                // old values. For example, a sum of 0x1234 stores 0x34, then 0x12. The largest sum
-                // is 254 * 255 = 64770, so it always fits in two bytes.
-                this.dataReceived[0xfe] = (byte) (num % 0x100);
-                this.dataReceived[0xff] = (byte) (num / 0x100);
                 try
                 {
+                    this.ReplacePrintSetting();
+                    int num = this.CreateCKSum();
+                    // The checksum is the sum of bytes 0 to 0xFD, stored little-endian at 0xFE/0xFF.
+                    // It must be computed after ReplacePrintSetting, or the printer gets a sum of the
+                    // old values. For example, a sum of 0x1234 stores 0x34, then 0x12. The largest sum
+                    // is 254 * 255 = 64770, so it always fits in two bytes.
+                    this.dataReceived[0xfe] = (byte) (num % 0x100);
+                    this.dataReceived[0xff] = (byte) (num / 0x100);
                     byte[] buffer = new byte[270];
                     buffer[0] = buffer2[0];
                     buffer[1] = buffer2[1];
@@ -102,6 +102,16 @@ namespace BRITETO.PrinterSetting
                         MessageBox.Show(ResourceMine.SettingsSuccess);
                         base.Close();
                     }
+                }
+                catch (FormatException)
+                {
+                    // An empty or non-numeric timer box stops ReplacePrintSetting, and nothing is
+                    // written.
+                    MessageBox.Show(ResourceMine.SettingsFailure);
+                }
+                catch (OverflowException)
+                {
+                    MessageBox.Show(ResourceMine.SettingsFailure);
                 }
                 finally
                 {
