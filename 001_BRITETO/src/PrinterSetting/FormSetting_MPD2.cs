@@ -437,8 +437,9 @@ namespace BRITETO.PrinterSetting
             // The two flags use opposite codes. Always-visible is on at 0xAA and off at 0x55.
             // Auto-connect is on at 0x55 and off at 0xAA (170).
             this.dataReceived[0x26] = this.chkAutoConnect.Checked ? ((byte) 0x55) : ((byte) 170);
+            // A disabled host name box was never loaded, so the stored name goes back unchanged.
             byte[] buffer3 = Encoding.Default.GetBytes(this.txtHostName.Text);
-            for (int k = 0; k < 15; k++)
+            for (int k = 0; k < 15 && this.txtHostName.Enabled; k++)
             {
                 if (k < buffer3.Length)
                 {
