@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 using System.Windows.Forms;
 using BRITETO.Printer.PrinterConfigure;
@@ -35,6 +36,51 @@ namespace BRITETO.Tests
                 Write(form);
                 Assert.Equal(3, standIn.Block[42]);
                 Assert.Equal(new[] { ResourceMine.SettingsSuccess }, w.Messages);
+            }
+        }
+
+        // Keys typed into a box of the printer page: each goes to the box as a WM_CHAR message.
+        private static void Type(Form form, string box, string keys)
+        {
+            TextBox text = Find<TextBox>(form, box);
+            text.SelectAll();
+            foreach (char c in keys)
+            {
+                Message m = Message.Create(text.Handle, 0x0102, (IntPtr)c, IntPtr.Zero);
+                text.WindowTarget.OnMessage(ref m);
+            }
+        }
+
+        [Fact]
+        public void TypedNumbersAreFilteredAndClamped()
+        {
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetting_T300 form = Open(w))
+            {
+                Type(form, "txtStandBy", "1.5");
+                Type(form, "txtLabelPWM", "300");
+                Write(form);
+                Assert.Equal(15, standIn.Block[34]);
+                Assert.Equal(100, standIn.Block[212]);
+                Assert.Equal(new[] { ResourceMine.SettingsSuccess }, w.Messages);
+            }
+        }
+
+        [Fact]
+        public void EmptyOrTooLargeBoxFailsAndTheNextWriteGoesThrough()
+        {
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetting_T300 form = Open(w))
+            {
+                Find<TextBox>(form, "txtStandBy").Text = "";
+                Write(form);
+                Find<TextBox>(form, "txtStandBy").Text = "300";
+                Find<TextBox>(form, "txtPowerDown").Text = "99999999999";
+                Write(form);
+                Find<TextBox>(form, "txtPowerDown").Text = "600";
+                Write(form);
+                Assert.Equal(new byte[] { 0x2C, 0x01, 0x58, 0x02 }, new[] { standIn.Block[34], standIn.Block[35], standIn.Block[36], standIn.Block[37] });
+                Assert.Equal(new[] { ResourceMine.SettingsFailure, ResourceMine.SettingsFailure, ResourceMine.SettingsSuccess }, w.Messages);
             }
         }
 

@@ -236,6 +236,8 @@ namespace BRITETO.PrinterSetting
             // 
             resources.ApplyResources(this.txtLabelPWM, "txtLabelPWM");
             this.txtLabelPWM.Name = "txtLabelPWM";
+            this.txtLabelPWM.TextChanged += new System.EventHandler(this.CheckValue);
+            this.txtLabelPWM.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckImportNumber);
             // 
             // label9
             // 
@@ -638,29 +640,29 @@ namespace BRITETO.PrinterSetting
             commandBytes[0] = 0x12;
             commandBytes[1] = 0x63;
 
-            if (!printer.IsPortOpen)
-            {
-                printer.OpenPort();
-            }
-
-            if (!printer.IsPortOpen)
-            {
-                MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure);
-
-                return;
-            }
-
-            ReplacePrintSetting();
-            // ReplacePrintSetting must run first so the checksum covers the edited fields. The
-            // buffer must already hold a block from ReadSettings.
-            int checkNUM = CreateCKSum();
-
-            dataReceived[254] = (byte)(checkNUM % 256);
-            dataReceived[255] = (byte)(checkNUM / 256);
-
-
             try
             {
+                if (!printer.IsPortOpen)
+                {
+                    printer.OpenPort();
+                }
+
+                if (!printer.IsPortOpen)
+                {
+                    MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure);
+
+                    return;
+                }
+
+                ReplacePrintSetting();
+                // ReplacePrintSetting must run first so the checksum covers the edited fields. The
+                // buffer must already hold a block from ReadSettings.
+                int checkNUM = CreateCKSum();
+
+                dataReceived[254] = (byte)(checkNUM % 256);
+                dataReceived[255] = (byte)(checkNUM / 256);
+
+
                 IsSucess = printer.WriteData(commandBytes, commandBytes.Length);
                 if (!IsSucess)
                 {
@@ -681,6 +683,15 @@ namespace BRITETO.PrinterSetting
                         this.Close();
                     }
                 }
+            }
+            catch (FormatException)
+            {
+                // An empty or non-numeric box stops ReplacePrintSetting, and nothing is written.
+                MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure);
             }
             finally
             {
@@ -745,7 +756,7 @@ namespace BRITETO.PrinterSetting
             this.dataReceived[138] = (byte)((Convert.ToInt32(this.txtFeedAfterLocation.Text) * 8) % 256);
             this.dataReceived[139] = (byte)((Convert.ToInt32(this.txtFeedAfterLocation.Text) * 8) / 256);
 
-            // Text above 255 makes byte.Parse throw.
+            // CheckValue keeps numbers within 0 to 100. Other text makes byte.Parse throw.
             this.dataReceived[212] = (byte)(byte.Parse(this.txtLabelPWM.Text));
 
        	
@@ -767,10 +778,10 @@ namespace BRITETO.PrinterSetting
         private static byte[] writeByte = new byte[5];
         private void CheckImportNumber(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            // Only digits, '.' and backspace (8) get through. Pasted text skips this filter.
+            // Only digits and backspace (8) get through. Pasted text skips this filter.
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
-                if (e.KeyChar != '.' && e.KeyChar != 8)
+                if (e.KeyChar != 8)
                 {
                     e.Handled = true;
                 }
