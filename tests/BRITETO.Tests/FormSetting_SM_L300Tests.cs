@@ -23,5 +23,33 @@ namespace BRITETO.Tests
                 Assert.Equal(new[] { ResourceMine.SettingsSuccess }, w.Messages);
             }
         }
+
+        [Fact]
+        public void EmptyOrDecimalNumbersAreNotWritten()
+        {
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetting_SM_L300 form = new FormSetting_SM_L300(0))
+            {
+                form.SetPrinter(NewPrinter("SM-L300"));
+                w.Keep(form);
+                form.Show();
+                byte[] block = (byte[])standIn.Block.Clone();
+                Find<TextBox>(form, "txtStandBy").Text = "";
+                Find<TextBox>(form, "txtMaxLabelLength").Text = "1.";
+                Find<TextBox>(form, "txtVoltageBetweenLabelGap").Text = "";
+                Click(form, "btnWrite");
+                Find<TextBox>(form, "txtStandBy").Text = "99999999999";
+                Click(form, "btnWrite");
+                System.Threading.Thread.Sleep(300);
+                Assert.Equal(block, standIn.Block);
+                Find<TextBox>(form, "txtStandBy").Text = "30";
+                Find<TextBox>(form, "txtMaxLabelLength").Text = "10";
+                Find<TextBox>(form, "txtVoltageBetweenLabelGap").Text = "1.5";
+                Click(form, "btnWrite");
+                System.Threading.Thread.Sleep(300);
+                Assert.Equal(30, standIn.Block[34]);
+                Assert.Equal(new[] { ResourceMine.SettingsFailure, ResourceMine.SettingsFailure, ResourceMine.SettingsSuccess }, w.Messages);
+            }
+        }
     }
 }

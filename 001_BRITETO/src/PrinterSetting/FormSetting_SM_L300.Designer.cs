@@ -737,6 +737,14 @@ namespace BRITETO.PrinterSetting
                 }
                 Close();
             }
+            catch (FormatException)
+            {
+                MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure);
+            }
             finally
             {
                 intSettingCount = 0;
@@ -894,6 +902,14 @@ namespace BRITETO.PrinterSetting
 
         private void CheckValue(object sender, EventArgs e)
         {
+            TextBox box = (TextBox)sender;
+            int value;
+            float voltage;
+            // 为空或不是数字时不做范围限制
+            if (box == txtVoltageBetweenLabelGap ? !float.TryParse(box.Text.Trim(), out voltage) : !int.TryParse(box.Text.Trim(), out value))
+            {
+                return;
+            }
             if (sender == txtLengthBetweenMark)
             {
                 if (int.Parse(txtLengthBetweenMark.Text.Trim()) > 500)
