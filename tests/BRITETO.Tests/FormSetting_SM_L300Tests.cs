@@ -25,6 +25,30 @@ namespace BRITETO.Tests
         }
 
         [Fact]
+        public void PrinterOffShowsConnectFailure()
+        {
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetting_SM_L300 form = new FormSetting_SM_L300(0))
+            {
+                form.SetPrinter(NewPrinter("SM-L300"));
+                w.Keep(form);
+                form.Show();
+                standIn.Dispose();
+                Click(form, "btnWrite");
+                Assert.Equal(new[] { ResourceMine.connectFailure }, w.Messages);
+            }
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetting_SM_L300 form = new FormSetting_SM_L300(0))
+            {
+                form.SetPrinter(NewPrinter("SM-L300"));
+                w.Keep(form);
+                form.Show();
+                Assert.False(form.Visible);
+                Assert.Equal(new[] { ResourceMine.connectFailure }, w.Messages);
+            }
+        }
+
+        [Fact]
         public void EmptyOrDecimalNumbersAreNotWritten()
         {
             using (ModalWatcher w = new ModalWatcher())

@@ -483,12 +483,20 @@ namespace BRITETO.PrinterSetting
 
             if (!printer.IsPortOpen)
             {
-                printer.OpenPort();
+                try
+                {
+                    printer.OpenPort();
+                }
+                catch (BRITETO.ProvideBase.ExceptionData)
+                {
+                    // 打开失败时由下面的判断提示
+                }
             }
 
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure);
+                Close();
                 return;
             }
             printer.WriteData(buffer, 2);
@@ -700,19 +708,19 @@ namespace BRITETO.PrinterSetting
             byte[] buffer = new byte[2];
             buffer[0] = 0x12;
             buffer[1] = (byte)'c';
-            if (!printer.IsPortOpen)
-            {
-                printer.OpenPort();
-            }
-
-            if (!printer.IsPortOpen)
-            {
-                MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure);
-                return;
-            }
-
             try
             {
+                if (!printer.IsPortOpen)
+                {
+                    printer.OpenPort();
+                }
+
+                if (!printer.IsPortOpen)
+                {
+                    MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure);
+                    return;
+                }
+
                 ReplacePrintSetting();
                 int ckSum = CreateCKSum();
                 dataReceived[254] = (byte)(ckSum % 256);
@@ -736,6 +744,10 @@ namespace BRITETO.PrinterSetting
                     MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsSuccess);
                 }
                 Close();
+            }
+            catch (BRITETO.ProvideBase.ExceptionData)
+            {
+                MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure);
             }
             catch (FormatException)
             {
