@@ -195,11 +195,7 @@ namespace BRITETO.Printer
         public static string NIsbtnHardwareInfo = "KT312,MPD2,PPTII-A(ETH),PPTII-A(LPT),PPTII-A(COM),PPTII-A,PICCO,MAX 58,POS58A,MPRINT G58,LP58B,MLP58A,MPT58-LV,HKA57,DP-24,DP-34,AK760,L-2,DP-24,LPQ58,Q21,HY58,L-3,LPQ80,Q31,HY80,SMP-M240,SMP-M250,SMP-L258,SMP-L380,SM-L200,SM-L300,SM-L204,MPTEII,M-6,HM-E200,MPS3,M-3,MPT-II,MPT-II(BT4.0),SMP-M240L,MPTII-LV,AR5C,M81,MPT8,M-8,MLP2,M-5,HM-A300,HM-T300," + GlobalConst.HLP106_Serial;
         public static string NIsButtonIDSN = "KT312,MPD2,SMP-M240,SMP-M240L,MPS3,M-3,MPT-II,MPTII-LV,HLP106S-UE,HLP106S-PBU,";
         public static string NIsbtnIDSN = "KT312,MPD2,";
-        /// <summary>
-        /// This string has no comma after "M-8". If another table is ever appended to it, the last
-        /// name here will run into the first name of the appended table.
-        /// </summary>
-        public static string IsbtnRFID = "AR5C,M81,MPT8,M-8";
+        public static string IsbtnRFID = "AR5C,M81,MPT8,M-8,";
         public static string IsbtnSellPrint = "TP801,TP805,TP805L,TP806,PPD3,POS80A,POS80B,POS80C,JZ-PT250,JZ-PT350,DT-210,DT-230,WT-810,WT-820,SMP-R381,SMP-R385,SMP-R386,MAX80X,HKA80,STEP-5,STEP-5e,";
         public static string IsbtnLabelStyleSetting = "ELGIN i9,ELGIN i7,";
         public static string IsbtnDIPSetting = TP_Serial;
