@@ -33,9 +33,8 @@ namespace BRITETO.EntLib.Ports
         public string USBDeviceModelName
         {
             get { return _modelName; }
-            // Assigning the strAuto text is ignored, so the previous model name is kept (empty on
-            // a new object).
-            set { if (value != strAuto) _modelName = value; }
+            // The strAuto text is not stored: it sets the name back to empty, as on a new object.
+            set { _modelName = value != strAuto ? value : ""; }
         }
 
         /// <summary>
