@@ -158,10 +158,9 @@ namespace BRITETO.ProvideBase
                     logFileFullName = logFileFullName.Substring(0, lastPoint + 1);
                 }
             }
-            // In this branch fileExt is appended as given, with no dot added, unlike the split
-            // branch below.
+            // A missing dot is added here as in the split branch below.
             if (!splitByMaxSize)
-                return logFileFullName + (string.IsNullOrEmpty(fileName) ? Assembly.GetEntryAssembly().GetName().Name : fileName) + (string.IsNullOrEmpty(fileExt) ? ".Log" : fileExt);//没有扩展名时，默认扩展名为".Log"
+                return logFileFullName + (string.IsNullOrEmpty(fileName) ? Assembly.GetEntryAssembly().GetName().Name : fileName) + (string.IsNullOrEmpty(fileExt) ? ".Log" : (fileExt.Substring(0, 1) == "." ? fileExt : "." + fileExt));//没有扩展名时，默认扩展名为".Log"
 
             string name = (string.IsNullOrEmpty(fileName) ? Assembly.GetEntryAssembly().GetName().Name : fileName);
             // A missing dot is added, e.g. "txt" → ".txt".
@@ -190,7 +189,7 @@ namespace BRITETO.ProvideBase
                     fi = new System.IO.FileInfo(logFileFullName);
                 }
                 if (i > 1000)
-                    logFileFullName = logFilePath + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ext;
+                    logFileFullName = logFilePath + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ext;
             }
             return logFileFullName;
         }
