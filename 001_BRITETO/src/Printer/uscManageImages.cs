@@ -348,7 +348,6 @@ namespace BRITETO.Printer
                 // Blocks the UI thread for 5 s before the list is queried again.
                 Thread.Sleep(5000);
                 RefreshImageList();
-                this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
             {
@@ -360,6 +359,7 @@ namespace BRITETO.Printer
             }
             finally
             {
+                this.Cursor = Cursors.Default;
                 if (!blnOpenSelf && printer.IsPortOpen)
                 {
                     printer.ClosePort();
