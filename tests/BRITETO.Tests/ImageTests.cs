@@ -81,6 +81,31 @@ namespace BRITETO.Tests
             }
         }
 
+        [Fact]
+        public void AFileThatIsNoImageIsRefusedAndAThinImageIsPreviewed()
+        {
+            string text = dir + "notes.txt";
+            System.IO.File.WriteAllText(text, "not an image");
+            string thin = Bitmap("thin.bmp", 64, 8);
+            BasePrinter printer = NewPrinter("HM-A300");
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormDownloadImages form = new FormDownloadImages(printer, false, 0))
+            {
+                w.Keep(form);
+                form.Show();
+                w.OnDialog = d => Choose(d, text, thin);
+                Find<Button>(form, "btnSelectFile").PerformClick();
+                ListBox list = Find<ListBox>(form, "lstFileNames");
+                Assert.Equal(new[] { thin }, ListItems(list));
+                Assert.Single(w.Messages);
+                Assert.StartsWith(ResourceMine.errorMessage, w.Messages[0]);
+
+                list.SetSelected(0, true);
+                Assert.Equal(thin, Find<PictureBox>(form, "pictureBoxPreview").ImageLocation);
+            }
+            printer.ClosePort();
+        }
+
         private int NoSpaceWarnings(BasePrinter printer, bool isDownloadFMode, List<string> files)
         {
             int count = 0;

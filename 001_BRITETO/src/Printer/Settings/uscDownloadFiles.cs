@@ -175,7 +175,18 @@ namespace BRITETO.Printer.Settings
                     if (!string.IsNullOrEmpty(fileName) && File.Exists(fileName))
                     {
                         //打印当前选择文件的大小
-                        System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(fileName);
+                        System.Drawing.Bitmap bmp;
+                        try
+                        {
+                            bmp = new System.Drawing.Bitmap(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            // A file that is no image is refused with a message, like the indexed
+                            // bitmaps below, and the other files are still checked.
+                            MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.errorMessage + ex.Message);
+                            continue;
+                        }
                         // Width and height are each rounded up to whole bytes of 8 pixels, then
                         // multiplied back by 8. For example, 100 x 50 pixels gives 13 * 7 * 8 =
                         // 728 bytes.
@@ -513,6 +524,10 @@ namespace BRITETO.Printer.Settings
                     lastWidth = picwrate / picrate * oWidth * 5;
                     lastHeight = picwrate / picrate * oHeight * 5;
                 }
+                // A thin image can give a side below one pixel, which no bitmap can have; such a
+                // side is kept at one pixel.
+                lastWidth = Math.Max(lastWidth, 1);
+                lastHeight = Math.Max(lastHeight, 1);
 
                 // The preview box itself is resized to the computed size.
                 picBox.Width = (int)lastWidth;
