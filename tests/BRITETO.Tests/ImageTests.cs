@@ -82,6 +82,37 @@ namespace BRITETO.Tests
         }
 
         [Fact]
+        public void ASecondDownloadThatFailsReportsTheFailure()
+        {
+            string file = Bitmap("logo.bmp", 200, 100);
+            BasePrinter printer = NewPrinter("HM-A300");
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormDownloadImages form = new FormDownloadImages(printer, false, 0))
+            {
+                w.Keep(form);
+                form.Show();
+                w.OnDialog = d => Choose(d, file);
+                Find<Button>(form, "btnSelectFile").PerformClick();
+                Find<Button>(form, "btnDownloadG").PerformClick();
+                Pump(() => w.Messages.Count > 0);
+                Assert.Equal(new[] { ResourceMine.ImageDownloadSuccess }, w.Messages);
+
+                // The printer is full now: it refuses the same image a second time.
+                for (int i = 0; i < 31; i++)
+                {
+                    standIn.Images[(10 + i).ToString()] = new byte[8];
+                }
+                Find<Button>(form, "btnDownloadG").PerformClick();
+                Pump(() => w.Messages.Count > 1);
+                Assert.Equal(2, w.Messages.Count);
+                Assert.StartsWith(ResourceMine.ImageDownloadFailure, w.Messages[1]);
+                Assert.EndsWith(ResourceMine.errorMessage + ResourceMine.ImageErrror_NoEnoughSpace, w.Messages[1]);
+                Assert.Equal(32, standIn.Images.Count);
+            }
+            printer.ClosePort();
+        }
+
+        [Fact]
         public void AFileThatIsNoImageIsRefusedAndAThinImageIsPreviewed()
         {
             string text = dir + "notes.txt";

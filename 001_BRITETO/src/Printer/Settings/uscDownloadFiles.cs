@@ -334,6 +334,9 @@ namespace BRITETO.Printer.Settings
                 setAlgin[3] = bPosition;
             }
 
+            // ok still holds the previous download's result; an Error notice during this
+            // transfer reaches downloadCompleted before the call returns, so it starts false.
+            ok = false;
             if (isFDowmloadMode)
             {
                 ok = printer.DownloadImagesFMode(fileNames, false,
