@@ -202,6 +202,7 @@ namespace BRITETO.Printer.Settings
                         if (bmp.PixelFormat == System.Drawing.Imaging.PixelFormat.Format4bppIndexed || bmp.PixelFormat == System.Drawing.Imaging.PixelFormat.Format8bppIndexed)
                         {
                             MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.bitmap);
+                            bmp.Dispose();
                         }
                         else
                         {
@@ -485,6 +486,8 @@ namespace BRITETO.Printer.Settings
                 bmpdst.UnlockBits(dstBits);
                 if (srcBits != null)
                     bmpsrc.UnlockBits(srcBits);
+                bmpdst.Dispose();
+                bmpsrc.Dispose();
             }
             #endregion
         }
@@ -567,6 +570,7 @@ namespace BRITETO.Printer.Settings
                 string picSrc = picPath + "new";
                 System.Drawing.Bitmap picBox = new System.Drawing.Bitmap(picPath);
                 PicSized(picPath, picSrc, picBox.Width, picBox.Height, pictureBoxPreview.Width, pictureBoxPreview.Height, System.Drawing.Imaging.ImageFormat.Png, pictureBoxPreview);
+                picBox.Dispose();
                 pictureBoxPreview.ImageLocation = lstFileNames.SelectedItem.ToString();
             }
         }
