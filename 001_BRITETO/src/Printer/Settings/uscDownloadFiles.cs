@@ -175,7 +175,18 @@ namespace BRITETO.Printer.Settings
                     if (!string.IsNullOrEmpty(fileName) && File.Exists(fileName))
                     {
                         //打印当前选择文件的大小
-                        System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(fileName);
+                        System.Drawing.Bitmap bmp;
+                        try
+                        {
+                            bmp = new System.Drawing.Bitmap(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            // A file that is no image is refused with a message, like the indexed
+                            // bitmaps below, and the other files are still checked.
+                            MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.errorMessage + ex.Message);
+                            continue;
+                        }
                         // Width and height are each rounded up to whole bytes of 8 pixels, then
                         // multiplied back by 8. For example, 100 x 50 pixels gives 13 * 7 * 8 =
                         // 728 bytes.
@@ -191,6 +202,7 @@ namespace BRITETO.Printer.Settings
                         if (bmp.PixelFormat == System.Drawing.Imaging.PixelFormat.Format4bppIndexed || bmp.PixelFormat == System.Drawing.Imaging.PixelFormat.Format8bppIndexed)
                         {
                             MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.bitmap);
+                            bmp.Dispose();
                         }
                         else
                         {
@@ -323,6 +335,9 @@ namespace BRITETO.Printer.Settings
                 setAlgin[3] = bPosition;
             }
 
+            // ok still holds the previous download's result; an Error notice during this
+            // transfer reaches downloadCompleted before the call returns, so it starts false.
+            ok = false;
             if (isFDowmloadMode)
             {
                 ok = printer.DownloadImagesFMode(fileNames, false,
@@ -471,6 +486,8 @@ namespace BRITETO.Printer.Settings
                 bmpdst.UnlockBits(dstBits);
                 if (srcBits != null)
                     bmpsrc.UnlockBits(srcBits);
+                bmpdst.Dispose();
+                bmpsrc.Dispose();
             }
             #endregion
         }
@@ -513,6 +530,10 @@ namespace BRITETO.Printer.Settings
                     lastWidth = picwrate / picrate * oWidth * 5;
                     lastHeight = picwrate / picrate * oHeight * 5;
                 }
+                // A thin image can give a side below one pixel, which no bitmap can have; such a
+                // side is kept at one pixel.
+                lastWidth = Math.Max(lastWidth, 1);
+                lastHeight = Math.Max(lastHeight, 1);
 
                 // The preview box itself is resized to the computed size.
                 picBox.Width = (int)lastWidth;
@@ -549,6 +570,7 @@ namespace BRITETO.Printer.Settings
                 string picSrc = picPath + "new";
                 System.Drawing.Bitmap picBox = new System.Drawing.Bitmap(picPath);
                 PicSized(picPath, picSrc, picBox.Width, picBox.Height, pictureBoxPreview.Width, pictureBoxPreview.Height, System.Drawing.Imaging.ImageFormat.Png, pictureBoxPreview);
+                picBox.Dispose();
                 pictureBoxPreview.ImageLocation = lstFileNames.SelectedItem.ToString();
             }
         }
