@@ -83,9 +83,16 @@ namespace BRITETO.Printer.FunctionSimple
                 txtPath.Text = ofdSelect.FileName;
                 string strfilName = txtPath.Text.Trim();
 
-                using (var br = new BinaryReader(File.Open(strfilName, FileMode.Open)))
+                // Opened for reading only, and while another program holds the file open, so a
+                // read-only or open file loads too.
+                using (var br = new BinaryReader(File.Open(strfilName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 {
                     byte[] buff = new byte[1024];
+                    Encoding encoding = Encoding.GetEncoding(printer.GetLanguageString());
+                    // The decoder keeps the first byte of a double-byte character that ends a
+                    // chunk and decodes it with the next one; the last, short read flushes it.
+                    Decoder decoder = encoding.GetDecoder();
+                    char[] chars = new char[encoding.GetMaxCharCount(buff.Length)];
 
                     txtBoxTest.Text = "";
                     try
@@ -98,7 +105,7 @@ namespace BRITETO.Printer.FunctionSimple
                             // example, a 2500-byte file is read as 1024, 1024 and then 452 bytes.
                             reCount = br.BaseStream.Read(buff, 0, buff.Length);
 
-                            Sendbuff = Encoding.GetEncoding(printer.GetLanguageString()).GetString(buff, 0, reCount);
+                            Sendbuff = new string(chars, 0, decoder.GetChars(buff, 0, reCount, chars, 0, reCount < buff.Length));
                             // Text mode shows the decoded characters. Hex mode shows "0xNN "
                             // tokens, which PrintTestInfo parses back into bytes.
                             txtBoxTest.Text += rbtnText.Checked ? Sendbuff : ToHexString(buff, 0, reCount);

@@ -101,7 +101,7 @@ namespace BRITETO.Tests
         }
 
         [Fact]
-        public void PrintTextLoadsAFileAsTextAndAsHex()
+        public void PrintTextLoadsAFileAsTextAndAsHexAlsoWhileAnotherProgramHasItOpen()
         {
             File.WriteAllText(dir + "label.txt", "AB");
             using (ModalWatcher w = new ModalWatcher())
@@ -111,7 +111,10 @@ namespace BRITETO.Tests
                 Click(form, "btnSelectPath");
                 Assert.Equal("0x41 0x42 ", Find<TextBox>(form, "txtBoxTest").Text);
                 Find<RadioButton>(form, "rbtnText").Checked = true;
-                Click(form, "btnSelectPath");
+                using (new FileStream(dir + "label.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+                {
+                    Click(form, "btnSelectPath");
+                }
                 Assert.Equal("AB", Find<TextBox>(form, "txtBoxTest").Text);
             }
         }
