@@ -316,8 +316,14 @@ namespace BRITETO.Printer.FunctionSimple
             // The caption turns to stop on the first tick, not when the loop starts.
             btnSending.Text = btnStop;
 
+            // A box emptied between ticks stops the loop as the stop button does, so the message
+            // shows once.
             if (txtBoxTest.Text.Trim() == "")
             {
+                TimControl.Enabled = false;
+                btnSending.Text = btnStart;
+                btnClear.Enabled = true;
+                txtIsnotReadonly();
                 MessageBox.Show(choiceFile);
                 return;
             }
@@ -476,6 +482,7 @@ namespace BRITETO.Printer.FunctionSimple
             catch (Exception ex)
             {
                 TimControl.Stop();
+                btnSending.Text = btnStart;
                 btnClear.Enabled = true;
                 MessageBox.Show(enterNumbers + ex);
                 return;
@@ -490,7 +497,20 @@ namespace BRITETO.Printer.FunctionSimple
                 TimControl.Stop();
             }
 
-            PrintTestInfo();
+            // A failed send, e.g. with the printer off, stops the loop as the stop button does,
+            // so its message shows once.
+            try
+            {
+                PrintTestInfo();
+            }
+            catch (Exception ex)
+            {
+                TimControl.Stop();
+                btnSending.Text = btnStart;
+                btnClear.Enabled = true;
+                CurrentProvider.ExceptionHandler.ProcessException(this, ex);
+                return;
+            }
 
             // Blocks the UI thread for 300 ms on every send, including each tick.
             System.Threading.Thread.Sleep(300);

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BRITETO.Printer;
 using BRITETO.Printer.FunctionSimple;
+using BRITETO.Printer.PrinterConfigure;
 using BRITETO.ProvideBase;
 using Xunit;
 
@@ -22,11 +23,13 @@ namespace BRITETO.Tests
             return Encoding.ASCII.GetString(standIn.AllReceived()).Contains(text);
         }
 
+        private BasePrinter printer;
+
         private FormPrintText2 OpenPrintText(ModalWatcher w)
         {
             FormPrintText2 form = new FormPrintText2();
             form.IsESC = -1;
-            form.SetPrinter(NewPrinter("TP801"));
+            form.SetPrinter(printer = NewPrinter("TP801"));
             w.Keep(form);
             form.Show();
             return form;
@@ -78,6 +81,47 @@ namespace BRITETO.Tests
                 Assert.StartsWith(MyResources.enterNumbers, Assert.Single(w.Messages));
                 Assert.Equal(sent, standIn.Lines.FindAll(line => line == "initialize").Count);
                 Assert.True(Find<Button>(form, "btnClear").Enabled);
+            }
+        }
+
+        [Fact]
+        public void PrintTextStopsTheLoopWhenTheIntervalTurnsZeroTheBoxIsEmptiedOrThePrinterGoesOff()
+        {
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormPrintText2 form = OpenPrintText(w))
+            {
+                Find<CheckBox>(form, "checkBoxRecycle").Checked = true;
+                int port = standIn.Port;
+                foreach (string wrong in new[] { "interval", "box", "printer" })
+                {
+                    Find<TextBox>(form, "txtTimeSet").Text = "500";
+                    Find<TextBox>(form, "txtBoxTest").Text = "0x1B 0x40";
+                    Click(form, "btnSending");
+                    Pump(() => Find<Button>(form, "btnSending").Text == MyResources.btnStop);
+                    // Between two ticks.
+                    if (wrong == "interval")
+                    {
+                        Find<TextBox>(form, "txtTimeSet").Text = "0";
+                    }
+                    else if (wrong == "box")
+                    {
+                        Find<TextBox>(form, "txtBoxTest").Text = "";
+                    }
+                    else
+                    {
+                        standIn.Dispose();
+                        printer.ClosePort();
+                    }
+                    DateTime end = DateTime.Now.AddSeconds(1.5);
+                    Pump(() => DateTime.Now > end);
+                    Assert.Equal(MyResources.btnStart, Find<Button>(form, "btnSending").Text);
+                    Assert.False(Find<TextBox>(form, "txtBoxTest").ReadOnly);
+                    Assert.True(Find<Button>(form, "btnClear").Enabled);
+                }
+                Assert.Equal(3, w.Messages.Count);
+                Assert.StartsWith(MyResources.enterNumbers, w.Messages[0]);
+                Assert.Equal(MyResources.choiceFile, w.Messages[1]);
+                Assert.Equal(string.Format(ResourceMine.cannotConnectTCPIPPort, "127.0.0.1", port), w.Messages[2]);
             }
         }
 
