@@ -377,7 +377,7 @@ namespace BRITETO.Printer.FunctionSimple
 
             txtinfo.Replace("0x", "");
 
-            string[] val = txtinfo.Split(' ');
+            string[] val = txtinfo.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string str in val)
             {
                 str.Replace("0x", " ");
@@ -397,7 +397,7 @@ namespace BRITETO.Printer.FunctionSimple
         {
             string mStr;
             int j1 = 0, j2 = 0;
-            byte[] mess = new Byte[Message.Length];
+            byte[] mess = new Byte[Encoding.GetEncoding(printer.GetLanguageString()).GetByteCount(Message)];
 
             for (int i = 0; i < mess.Length; i++) { mess[i] = 0; }
             foreach (byte ch in Encoding.GetEncoding(printer.GetLanguageString()).GetBytes(Message))
@@ -408,7 +408,7 @@ namespace BRITETO.Printer.FunctionSimple
             foreach (int ch in mess)
             {
                 mStr = string.Format("0x{0:X2}", ch) + " ";
-                mess[j2++] = Convert.ToByte(mStr);
+                mess[j2++] = Convert.ToByte(mStr.Trim(), 16);
             }
             return mess;
         }
