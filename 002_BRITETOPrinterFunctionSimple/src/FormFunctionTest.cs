@@ -561,12 +561,12 @@ namespace BRITETO.Printer.FunctionSimple
                         Microsoft.Win32.RegistryKey reg = Microsoft.Win32.Registry.LocalMachine;
                         Microsoft.Win32.RegistryKey myreg = reg.OpenSubKey("SOFTWARE");
                         // The subkey under HKLM\SOFTWARE is named by the first six characters of
-                        // the printer text before '|', or the whole name if it is shorter. A key
-                        // without a Version value makes ToString throw, which ends in the catch and
-                        // skips the reads below.
+                        // the printer text before '|', or the whole name if it is shorter. A
+                        // missing key or a key without a Version value leaves the error text, and
+                        // the reads below still run.
                         string model = this.ucPrinterListWithConfigure1.lstPrinter.Text.Split(new char[] { '|' })[0].Trim();
                         myreg = myreg.OpenSubKey(model.Substring(0, Math.Min(6, model.Length)));
-                        if (myreg != null)
+                        if (myreg != null && myreg.GetValue("Version") != null)
                             this.lblDriverVer.Text = myreg.GetValue("Version").ToString();
                     }
                     if (this.portChanged)

@@ -167,22 +167,35 @@ namespace BRITETO.Tests
         }
 
         [Fact]
-        public void InfoTabShowsPrintLengthAndFirmwareVersionAlsoForShortModelNames()
+        public void InfoTabShowsPrintLengthAndFirmwareVersionAlsoForShortModelNamesAndADriverKeyWithoutVersion()
         {
             standIn.PrintLength = 1000;
             standIn.Firmware = new byte[] { 1, 2, 3 };
             standIn.Beta = true;
             Printers("JT888", "LPQ58");
-            using (FormFunctionTest form = Open(""))
+            // A driver key without a Version value.
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\JT888").Close();
+            try
             {
-                TabControl tabs = Find<TabControl>(form, "tabPrinter");
-                tabs.SelectedIndex = 1;
-                Assert.Equal("3", Find<Label>(form, "lblPrintLength").Text);
-                Assert.Equal("V 1.2.3", Find<Label>(form, "lblFirmwareVer").Text);
-                Pick(form, "LPQ58");
-                tabs.SelectedIndex = 0;
-                tabs.SelectedIndex = 1;
-                Assert.Equal("V 1.2.3 Beta", Find<Label>(form, "lblFirmwareVer").Text);
+                using (FormFunctionTest form = Open(""))
+                using (ModalWatcher w = new ModalWatcher())
+                {
+                    w.Keep(form);
+                    TabControl tabs = Find<TabControl>(form, "tabPrinter");
+                    tabs.SelectedIndex = 1;
+                    Assert.Empty(w.Messages);
+                    Assert.Equal(MyResources.ReciveDataError, Find<Label>(form, "lblDriverVer").Text);
+                    Assert.Equal("3", Find<Label>(form, "lblPrintLength").Text);
+                    Assert.Equal("V 1.2.3", Find<Label>(form, "lblFirmwareVer").Text);
+                    Pick(form, "LPQ58");
+                    tabs.SelectedIndex = 0;
+                    tabs.SelectedIndex = 1;
+                    Assert.Equal("V 1.2.3 Beta", Find<Label>(form, "lblFirmwareVer").Text);
+                }
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\JT888", false);
             }
         }
 
