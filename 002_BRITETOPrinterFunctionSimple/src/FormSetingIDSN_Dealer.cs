@@ -108,7 +108,15 @@ namespace BRITETO.Printer.FunctionSimple
 		{
 			if (sender == btnRead)
 			{
-				DoAction(Action.Read);
+				// A failed read, e.g. with the printer off, is shown instead of ending the program.
+				try
+				{
+					DoAction(Action.Read);
+				}
+				catch (Exception ex)
+				{
+					CurrentProvider.ExceptionHandler.ProcessException(this, ex);
+				}
 			}
 
 			// Read and Write share this handler. Only Write runs the checks, so Read works even
@@ -177,8 +185,9 @@ namespace BRITETO.Printer.FunctionSimple
 						// This appears only if every send returned without throwing.
 						MessageBox.Show("Command is Send.");
 					}
-					catch (Exception)
+					catch (Exception ex)
 					{
+						CurrentProvider.ExceptionHandler.ProcessException(this, ex);
 					}
 					return "";
 

@@ -215,6 +215,20 @@ namespace BRITETO.Tests
         }
 
         [Fact]
+        public void ReadWithThePrinterOffShowsWhy()
+        {
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetingIDSN_Dealer form = OpenIDSN(NewPrinter("HLP106S")))
+            {
+                w.Keep(form);
+                int port = standIn.Port;
+                standIn.Dispose();
+                Click(form, "btnRead");
+                Assert.Equal(new[] { string.Format(ResourceMine.cannotConnectTCPIPPort, "127.0.0.1", port) }, w.Messages);
+            }
+        }
+
+        [Fact]
         public void LearnFlagIsShownAndCleared()
         {
             using (ModalWatcher w = new ModalWatcher())
