@@ -83,9 +83,16 @@ namespace BRITETO.Printer.FunctionSimple
                 txtPath.Text = ofdSelect.FileName;
                 string strfilName = txtPath.Text.Trim();
 
-                using (var br = new BinaryReader(File.Open(strfilName, FileMode.Open)))
+                // Opened for reading only, and while another program holds the file open, so a
+                // read-only or open file loads too.
+                using (var br = new BinaryReader(File.Open(strfilName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 {
                     byte[] buff = new byte[1024];
+                    Encoding encoding = Encoding.GetEncoding(printer.GetLanguageString());
+                    // The decoder keeps the first byte of a double-byte character that ends a
+                    // chunk and decodes it with the next one; the last, short read flushes it.
+                    Decoder decoder = encoding.GetDecoder();
+                    char[] chars = new char[encoding.GetMaxCharCount(buff.Length)];
 
                     txtBoxTest.Text = "";
                     try
@@ -98,7 +105,7 @@ namespace BRITETO.Printer.FunctionSimple
                             // example, a 2500-byte file is read as 1024, 1024 and then 452 bytes.
                             reCount = br.BaseStream.Read(buff, 0, buff.Length);
 
-                            Sendbuff = Encoding.GetEncoding(printer.GetLanguageString()).GetString(buff, 0, reCount);
+                            Sendbuff = new string(chars, 0, decoder.GetChars(buff, 0, reCount, chars, 0, reCount < buff.Length));
                             // Text mode shows the decoded characters. Hex mode shows "0xNN "
                             // tokens, which PrintTestInfo parses back into bytes.
                             txtBoxTest.Text += rbtnText.Checked ? Sendbuff : ToHexString(buff, 0, reCount);
@@ -309,8 +316,14 @@ namespace BRITETO.Printer.FunctionSimple
             // The caption turns to stop on the first tick, not when the loop starts.
             btnSending.Text = btnStop;
 
+            // A box emptied between ticks stops the loop as the stop button does, so the message
+            // shows once.
             if (txtBoxTest.Text.Trim() == "")
             {
+                TimControl.Enabled = false;
+                btnSending.Text = btnStart;
+                btnClear.Enabled = true;
+                txtIsnotReadonly();
                 MessageBox.Show(choiceFile);
                 return;
             }
@@ -364,7 +377,7 @@ namespace BRITETO.Printer.FunctionSimple
 
             txtinfo.Replace("0x", "");
 
-            string[] val = txtinfo.Split(' ');
+            string[] val = txtinfo.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string str in val)
             {
                 str.Replace("0x", " ");
@@ -384,7 +397,7 @@ namespace BRITETO.Printer.FunctionSimple
         {
             string mStr;
             int j1 = 0, j2 = 0;
-            byte[] mess = new Byte[Message.Length];
+            byte[] mess = new Byte[Encoding.GetEncoding(printer.GetLanguageString()).GetByteCount(Message)];
 
             for (int i = 0; i < mess.Length; i++) { mess[i] = 0; }
             foreach (byte ch in Encoding.GetEncoding(printer.GetLanguageString()).GetBytes(Message))
@@ -395,7 +408,7 @@ namespace BRITETO.Printer.FunctionSimple
             foreach (int ch in mess)
             {
                 mStr = string.Format("0x{0:X2}", ch) + " ";
-                mess[j2++] = Convert.ToByte(mStr);
+                mess[j2++] = Convert.ToByte(mStr.Trim(), 16);
             }
             return mess;
         }
@@ -469,6 +482,7 @@ namespace BRITETO.Printer.FunctionSimple
             catch (Exception ex)
             {
                 TimControl.Stop();
+                btnSending.Text = btnStart;
                 btnClear.Enabled = true;
                 MessageBox.Show(enterNumbers + ex);
                 return;
@@ -483,7 +497,20 @@ namespace BRITETO.Printer.FunctionSimple
                 TimControl.Stop();
             }
 
-            PrintTestInfo();
+            // A failed send, e.g. with the printer off, stops the loop as the stop button does,
+            // so its message shows once.
+            try
+            {
+                PrintTestInfo();
+            }
+            catch (Exception ex)
+            {
+                TimControl.Stop();
+                btnSending.Text = btnStart;
+                btnClear.Enabled = true;
+                CurrentProvider.ExceptionHandler.ProcessException(this, ex);
+                return;
+            }
 
             // Blocks the UI thread for 300 ms on every send, including each tick.
             System.Threading.Thread.Sleep(300);
