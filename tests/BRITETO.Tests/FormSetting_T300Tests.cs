@@ -85,6 +85,26 @@ namespace BRITETO.Tests
         }
 
         [Fact]
+        public void PrinterOffShowsConnectFailureAndTheDialogClosesIfNothingWasRead()
+        {
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetting_T300 form = Open(w))
+            {
+                standIn.Dispose();
+                Write(form);
+                Write(form);
+                Assert.Equal(new[] { ResourceMine.connectFailure, ResourceMine.connectFailure }, w.Messages);
+            }
+            standIn.Dispose();
+            using (ModalWatcher w = new ModalWatcher())
+            using (FormSetting_T300 form = Open(w))
+            {
+                Assert.False(form.Visible);
+                Assert.Equal(new[] { ResourceMine.connectFailure }, w.Messages);
+            }
+        }
+
+        [Fact]
         public void UntouchedWriteKeepsFullNameAndPin()
         {
             Encoding.ASCII.GetBytes("ABCDEFGHIJKLMNOPQR123456").CopyTo(standIn.Block, 10);

@@ -66,7 +66,14 @@ namespace BRITETO.PrinterSetting
             byte[] buffer2 = new byte[] { 0x12, 0x63 };
             if (!this.printer.IsPortOpen)
             {
-                this.printer.OpenPort();
+                try
+                {
+                    this.printer.OpenPort();
+                }
+                catch (BRITETO.ProvideBase.ExceptionData)
+                {
+                    // 打开失败时端口仍关闭，由下面的判断提示
+                }
             }
             if (!this.printer.IsPortOpen)
             {
@@ -355,11 +362,19 @@ namespace BRITETO.PrinterSetting
             int readCount = 0;
             if (!this.printer.IsPortOpen)
             {
-                this.printer.OpenPort();
+                try
+                {
+                    this.printer.OpenPort();
+                }
+                catch (BRITETO.ProvideBase.ExceptionData)
+                {
+                    // 打开失败时端口仍关闭，由下面的判断提示
+                }
             }
             if (!this.printer.IsPortOpen)
             {
                 MessageBox.Show(ResourceMine.connectFailure);
+                base.Close();
             }
             else
             {

@@ -123,12 +123,20 @@ namespace BRITETO.PrinterSetting
             // error instead of going on to write.
             if (!printer.IsPortOpen)
             {
-                printer.OpenPort();
+                try
+                {
+                    printer.OpenPort();
+                }
+                catch (BRITETO.ProvideBase.ExceptionData)
+                {
+                    // 打开失败时端口仍关闭，由下面的判断提示
+                }
             }
 
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(ResourceMine.connectFailure);
+                this.Close();
                 return;
             }
 
@@ -429,7 +437,14 @@ namespace BRITETO.PrinterSetting
             {
                 if (!printer.IsPortOpen)
                 {
-                    printer.OpenPort();
+                    try
+                    {
+                        printer.OpenPort();
+                    }
+                    catch (BRITETO.ProvideBase.ExceptionData)
+                    {
+                        // 打开失败时端口仍关闭，由下面的判断提示
+                    }
                 }
 
                 if (!printer.IsPortOpen)

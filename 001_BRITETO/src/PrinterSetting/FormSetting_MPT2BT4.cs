@@ -87,12 +87,20 @@ namespace BRITETO.PrinterSetting
 
             if (!printer.IsPortOpen)
             {
-                printer.OpenPort();
+                try
+                {
+                    printer.OpenPort();
+                }
+                catch (BRITETO.ProvideBase.ExceptionData)
+                {
+                    // 打开失败时端口仍关闭，由下面的判断提示
+                }
             }
 
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(ResourceMine.connectFailure);
+                this.Close();
                 return;
             }
 
@@ -321,7 +329,14 @@ namespace BRITETO.PrinterSetting
             {
                 if (!printer.IsPortOpen)
                 {
-                    printer.OpenPort();
+                    try
+                    {
+                        printer.OpenPort();
+                    }
+                    catch (BRITETO.ProvideBase.ExceptionData)
+                    {
+                        // 打开失败时端口仍关闭，由下面的判断提示
+                    }
                 }
 
                 if (!printer.IsPortOpen)

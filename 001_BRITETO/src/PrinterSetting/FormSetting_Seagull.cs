@@ -60,12 +60,20 @@ namespace BRITETO.PrinterSetting
 
             if (!printer.IsPortOpen)
             {
-                printer.OpenPort();
+                try
+                {
+                    printer.OpenPort();
+                }
+                catch (BRITETO.ProvideBase.ExceptionData)
+                {
+                    // 打开失败时端口仍关闭，由下面的判断提示
+                }
             }
 
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure);
+                this.Close();
 
                 return;
             }
@@ -139,7 +147,14 @@ namespace BRITETO.PrinterSetting
 
             if (!printer.IsPortOpen)
             {
-                printer.OpenPort();
+                try
+                {
+                    printer.OpenPort();
+                }
+                catch (BRITETO.ProvideBase.ExceptionData)
+                {
+                    // 打开失败时端口仍关闭，由下面的判断提示
+                }
             }
 
             if (!printer.IsPortOpen)

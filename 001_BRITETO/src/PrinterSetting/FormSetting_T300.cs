@@ -455,12 +455,20 @@ namespace BRITETO.PrinterSetting
 			// The port is opened only if it is not already open, and every later path closes it.
 			if(!printer.IsPortOpen)
 			{
-				printer.OpenPort();
+				try
+				{
+					printer.OpenPort();
+				}
+				catch (BRITETO.ProvideBase.ExceptionData)
+				{
+					// 打开失败时端口仍关闭，由下面的判断提示
+				}
 			}
 
 			if (!printer.IsPortOpen)
 			{
                 MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure);
+                this.Close();
 
 				return;
 			}
@@ -644,7 +652,14 @@ namespace BRITETO.PrinterSetting
             {
                 if (!printer.IsPortOpen)
                 {
-                    printer.OpenPort();
+                    try
+                    {
+                        printer.OpenPort();
+                    }
+                    catch (BRITETO.ProvideBase.ExceptionData)
+                    {
+                        // 打开失败时端口仍关闭，由下面的判断提示
+                    }
                 }
 
                 if (!printer.IsPortOpen)
