@@ -61,5 +61,53 @@ namespace BRITETO.Tests
             Assert.Contains("\x12\x63", Received());
             Assert.Equal(100, standIn.Block[104]);
         }
+
+        [Fact]
+        public void NumberBoxClearedOrGivenALoneMinusTakesTheNumberTypedAfter()
+        {
+            string[] messages = OpenChangeAndWrite(true, f =>
+            {
+                TextBox other = Find<TextBox>(f, "txtBluetoothName");
+                foreach (string box in new[] { "txtLabelLength", "txtPreventGluePaper", "txtPrintFeed", "txtIP1" })
+                {
+                    TextBox text = Find<TextBox>(f, box);
+                    foreach (string typed in new[] { "", "-" })
+                    {
+                        text.Focus();
+                        text.Text = typed;
+                        other.Focus();
+                    }
+                }
+                Find<TextBox>(f, "txtLabelLength").Text = "100";
+                Find<TextBox>(f, "txtPreventGluePaper").Text = "100";
+                Find<TextBox>(f, "txtPrintFeed").Text = "-2";
+                Find<TextBox>(f, "txtIP1").Text = "10";
+            });
+
+            Assert.Equal(new[] { ResourceMine.SettingsSuccess }, messages);
+            Assert.Equal(800, standIn.Block[70] + 256 * standIn.Block[71]);
+            Assert.Equal(100, standIn.Block[104]);
+            Assert.Equal(0xFFE0, standIn.Block[102] + 256 * standIn.Block[103]);
+            Assert.Equal(10, standIn.Block[88]);
+        }
+
+        [Fact]
+        public void AnOctetThatIsNotAByteFailsTheWriteAndTheNextWriteWorks()
+        {
+            byte[] before = (byte[])standIn.Block.Clone();
+            string[] messages = OpenChangeAndWrite(true, f =>
+            {
+                Find<TextBox>(f, "txtIP1").Text = "-1";
+                Find<TextBox>(f, "txtGateway4").Text = "";
+                Click(f, "btnWrite");
+                Assert.Equal(before, standIn.Block);
+                Find<TextBox>(f, "txtIP1").Text = "10";
+                Find<TextBox>(f, "txtGateway4").Text = "254";
+            });
+
+            Assert.Equal(new[] { ResourceMine.SettingsFailure, ResourceMine.SettingsSuccess }, messages);
+            Assert.Equal(10, standIn.Block[88]);
+            Assert.Equal(254, standIn.Block[99]);
+        }
     }
 }

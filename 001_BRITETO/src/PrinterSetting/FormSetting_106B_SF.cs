@@ -1228,14 +1228,14 @@ namespace BRITETO.PrinterSetting
                 MessageBox.Show(ResourceMine.connectFailure);
                 return;
             }
-            // The edited values go into the block just as it was read, so bytes this dialog does
-            // not show go back unchanged. The checksum must be recomputed after this step.
-            this.ReplacePrintSetting();
-            int sum = this.CreateCKSum();
-            this.dataReceived[254] = (byte)(sum % 256);
-            this.dataReceived[255] = (byte)(sum / 256);
             try
             {
+                // The edited values go into the block just as it was read, so bytes this dialog
+                // does not show go back unchanged. The checksum must be recomputed after this step.
+                this.ReplacePrintSetting();
+                int sum = this.CreateCKSum();
+                this.dataReceived[254] = (byte)(sum % 256);
+                this.dataReceived[255] = (byte)(sum / 256);
                 // The buffer is larger than needed. Only the 256-byte block plus its 2-byte or
                 // 6-byte command prefix is sent.
                 byte[] writeData = new byte[270];
@@ -1274,6 +1274,16 @@ namespace BRITETO.PrinterSetting
                     MessageBox.Show(ResourceMine.SettingsSuccess);
                     this.Close();
                 }
+            }
+            // A box that holds no number, or an octet outside 0 to 255, stops the write before
+            // anything is sent.
+            catch (FormatException)
+            {
+                MessageBox.Show(ResourceMine.SettingsFailure);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show(ResourceMine.SettingsFailure);
             }
             finally
             {
@@ -1413,7 +1423,8 @@ namespace BRITETO.PrinterSetting
             this.dataReceived[84] = (byte)this.cmbDHCP.SelectedIndex;
 
             // byte.Parse throws on an empty or out-of-range box. The block has already been partly
-            // changed by then, and the finally in btnWrite_Click still closes the port.
+            // changed by then; btnWrite_Click shows SettingsFailure, sends nothing, and its finally
+            // closes the port.
             this.dataReceived[88] = byte.Parse(this.txtIP1.Text.Trim());
             this.dataReceived[89] = byte.Parse(this.txtIP2.Text.Trim());
             this.dataReceived[90] = byte.Parse(this.txtIP3.Text.Trim());
@@ -1462,12 +1473,16 @@ namespace BRITETO.PrinterSetting
 
         /// <summary>
         /// Each box is clamped to its own range: label length 35 to 300, the byte at 104 0 to 255,
-        /// feed -18 to 26. Address octets are capped at 255 on every text change, and an empty box
-        /// is skipped.
+        /// feed -18 to 26. Address octets are capped at 255 on every text change. A box that holds
+        /// no number, such as an empty box or a lone '-', is skipped.
         /// </summary>
         private void CheckValue(object sender, System.EventArgs e)
         {
-             
+            int value;
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out value))
+            {
+                return;
+            }
             if (sender == this.txtLabelLength)
             {
                 if (float.Parse(this.txtLabelLength.Text.Trim()) > 300)
