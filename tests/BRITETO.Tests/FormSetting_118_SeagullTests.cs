@@ -52,5 +52,36 @@ namespace BRITETO.Tests
             Assert.Equal(4, standIn.Block[34]);
             Assert.Equal(new[] { ResourceMine.SettingsSuccess }, w.Messages);
         }
+
+        [Fact]
+        public void LengthOrGlueFieldClearedOrGivenASlashTakesTheNumberTypedAfter()
+        {
+            // Before firmware 1.2.3 both length fields are editable too.
+            standIn.Firmware = new byte[] { 1, 1, 0 };
+            ModalWatcher w = OpenChangeAndWrite(form =>
+            {
+                TextBox other = Find<TextBox>(form, "txtIP1");
+                foreach (string box in new[] { "txtLabelLength", "txtMaxMarkLength", "txtMinLabelLength", "txtPreventGluePaper" })
+                {
+                    TextBox text = Find<TextBox>(form, box);
+                    foreach (string typed in new[] { "", "1/" })
+                    {
+                        text.Focus();
+                        text.Text = typed;
+                        other.Focus();
+                    }
+                }
+                Find<TextBox>(form, "txtLabelLength").Text = "50";
+                Find<TextBox>(form, "txtMaxMarkLength").Text = "40";
+                Find<TextBox>(form, "txtMinLabelLength").Text = "30";
+                Find<TextBox>(form, "txtPreventGluePaper").Text = "100";
+            });
+
+            Assert.Equal(new[] { ResourceMine.SettingsSuccess }, w.Messages);
+            Assert.Equal(400, standIn.Block[70] + 256 * standIn.Block[71]);
+            Assert.Equal(320, standIn.Block[68] + 256 * standIn.Block[69]);
+            Assert.Equal(240, standIn.Block[134] + 256 * standIn.Block[135]);
+            Assert.Equal(100, standIn.Block[114]);
+        }
     }
 }

@@ -1477,18 +1477,18 @@ namespace BRITETO.PrinterSetting
 				return;
 			}
 
-			// The edits must go into the block before the checksum is computed; otherwise bytes
-			// 254 and 255 would describe the old contents.
-			ReplacePrintSetting();
-
-			// Same rule as on read: the sum of bytes 0 to 253, low byte at 254 and high byte at
-			// 255.
-			int CKSum = this.CreateCKSum();
-			this.dataReceived[254] = ((byte)(CKSum % 256));
-			this.dataReceived[255] = ((byte)(CKSum / 256));
-			
 			try
 			{
+				// The edits must go into the block before the checksum is computed; otherwise
+				// bytes 254 and 255 would describe the old contents.
+				ReplacePrintSetting();
+
+				// Same rule as on read: the sum of bytes 0 to 253, low byte at 254 and high byte
+				// at 255.
+				int CKSum = this.CreateCKSum();
+				this.dataReceived[254] = ((byte)(CKSum % 256));
+				this.dataReceived[255] = ((byte)(CKSum / 256));
+
 				// The frame is the command prefix followed by the whole block: 2 + 256 bytes for
 				// protocol 0, or 6 + 256 bytes for protocol 1. Any other protocol value writes
 				// nothing and leaves writeSuc false.
@@ -1529,6 +1529,16 @@ namespace BRITETO.PrinterSetting
 					MessageBox.Show(ResourceMine.SettingsSuccess);
 					this.Close();
 				}
+			}
+			// A field that holds no number, or a value too large for its byte, stops the write
+			// before anything is sent.
+			catch (FormatException)
+			{
+				MessageBox.Show(ResourceMine.SettingsFailure);
+			}
+			catch (OverflowException)
+			{
+				MessageBox.Show(ResourceMine.SettingsFailure);
 			}
 			finally
 			{
@@ -1714,7 +1724,13 @@ namespace BRITETO.PrinterSetting
 		{
 			// Each field is clamped on leave: label length 0 to 500, mark length 35 to 300,
 			// minimum length 6 to 300, glue value 0 to 255. The glue value must fit the single
-			// byte 114.
+			// byte 114. A field that holds no number, such as an empty one or one with a '/', is
+			// left as it is.
+			int value;
+			if (!int.TryParse(((TextBox)sender).Text.Trim(), out value))
+			{
+				return;
+			}
 			if (sender == txtLabelLength)
 			{
 				if (int.Parse(txtLabelLength.Text.Trim()) > 500)
