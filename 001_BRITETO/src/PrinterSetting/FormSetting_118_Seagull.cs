@@ -1790,9 +1790,12 @@ namespace BRITETO.PrinterSetting
 		private void EnableRePrint(object sender, System.EventArgs e)
 		{
 			// The hint group is usable only while reprint is on and small label is off; turning
-			// either off also clears the hint.
+			// reprint off or small label on also sets the hint to Disable.
 			groupBox8.Enabled = this.rdoReprintEnable.Checked && this.rdoSmallLabelDisable.Checked;
-			rdoPrintReprintHintD.Checked = this.rdoReprintEnable.Checked && this.rdoSmallLabelDisable.Checked;
+			if (!groupBox8.Enabled)
+			{
+				rdoPrintReprintHintD.Checked = true;
+			}
 		}
 	}
 }
