@@ -1185,8 +1185,11 @@ namespace BRITETO.PrinterSetting
             }
 
             // The DHCP combo index is the stored byte itself, so the item order must match the
-            // byte values.
-            this.cmbDHCP.SelectedIndex = (int)this.dataReceived[84];
+            // byte values. A byte past the last item leaves the combo empty, which writes 255.
+            if (this.dataReceived[84] < this.cmbDHCP.Items.Count)
+            {
+                this.cmbDHCP.SelectedIndex = (int)this.dataReceived[84];
+            }
 
             // Each address is stored as four octets in order: IP at 88 to 91, subnet at 92 to 95,
             // gateway at 96 to 99. Box 1 holds the lowest offset.

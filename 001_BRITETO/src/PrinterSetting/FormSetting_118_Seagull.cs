@@ -1391,7 +1391,11 @@ namespace BRITETO.PrinterSetting
 				}
 			}
 
-			cmbDHCP.SelectedIndex = dataReceived[84];
+			// A byte past the last item leaves the combo empty, which writes 255.
+			if (dataReceived[84] < cmbDHCP.Items.Count)
+			{
+				cmbDHCP.SelectedIndex = dataReceived[84];
+			}
 
 			txtIP4.Text = dataReceived[91].ToString();
 			txtIP3.Text = dataReceived[90].ToString();
