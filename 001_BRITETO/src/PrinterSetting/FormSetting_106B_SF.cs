@@ -1185,8 +1185,11 @@ namespace BRITETO.PrinterSetting
             }
 
             // The DHCP combo index is the stored byte itself, so the item order must match the
-            // byte values.
-            this.cmbDHCP.SelectedIndex = (int)this.dataReceived[84];
+            // byte values. A byte past the last item leaves the combo empty, which writes 255.
+            if (this.dataReceived[84] < this.cmbDHCP.Items.Count)
+            {
+                this.cmbDHCP.SelectedIndex = (int)this.dataReceived[84];
+            }
 
             // Each address is stored as four octets in order: IP at 88 to 91, subnet at 92 to 95,
             // gateway at 96 to 99. Box 1 holds the lowest offset.
@@ -1228,14 +1231,14 @@ namespace BRITETO.PrinterSetting
                 MessageBox.Show(ResourceMine.connectFailure);
                 return;
             }
-            // The edited values go into the block just as it was read, so bytes this dialog does
-            // not show go back unchanged. The checksum must be recomputed after this step.
-            this.ReplacePrintSetting();
-            int sum = this.CreateCKSum();
-            this.dataReceived[254] = (byte)(sum % 256);
-            this.dataReceived[255] = (byte)(sum / 256);
             try
             {
+                // The edited values go into the block just as it was read, so bytes this dialog
+                // does not show go back unchanged. The checksum must be recomputed after this step.
+                this.ReplacePrintSetting();
+                int sum = this.CreateCKSum();
+                this.dataReceived[254] = (byte)(sum % 256);
+                this.dataReceived[255] = (byte)(sum / 256);
                 // The buffer is larger than needed. Only the 256-byte block plus its 2-byte or
                 // 6-byte command prefix is sent.
                 byte[] writeData = new byte[270];
@@ -1274,6 +1277,16 @@ namespace BRITETO.PrinterSetting
                     MessageBox.Show(ResourceMine.SettingsSuccess);
                     this.Close();
                 }
+            }
+            // A box that holds no number, or an octet outside 0 to 255, stops the write before
+            // anything is sent.
+            catch (FormatException)
+            {
+                MessageBox.Show(ResourceMine.SettingsFailure);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show(ResourceMine.SettingsFailure);
             }
             finally
             {
@@ -1413,7 +1426,8 @@ namespace BRITETO.PrinterSetting
             this.dataReceived[84] = (byte)this.cmbDHCP.SelectedIndex;
 
             // byte.Parse throws on an empty or out-of-range box. The block has already been partly
-            // changed by then, and the finally in btnWrite_Click still closes the port.
+            // changed by then; btnWrite_Click shows SettingsFailure, sends nothing, and its finally
+            // closes the port.
             this.dataReceived[88] = byte.Parse(this.txtIP1.Text.Trim());
             this.dataReceived[89] = byte.Parse(this.txtIP2.Text.Trim());
             this.dataReceived[90] = byte.Parse(this.txtIP3.Text.Trim());
@@ -1462,12 +1476,16 @@ namespace BRITETO.PrinterSetting
 
         /// <summary>
         /// Each box is clamped to its own range: label length 35 to 300, the byte at 104 0 to 255,
-        /// feed -18 to 26. Address octets are capped at 255 on every text change, and an empty box
-        /// is skipped.
+        /// feed -18 to 26. Address octets are capped at 255 on every text change. A box that holds
+        /// no number, such as an empty box or a lone '-', is skipped.
         /// </summary>
         private void CheckValue(object sender, System.EventArgs e)
         {
-             
+            int value;
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out value))
+            {
+                return;
+            }
             if (sender == this.txtLabelLength)
             {
                 if (float.Parse(this.txtLabelLength.Text.Trim()) > 300)
