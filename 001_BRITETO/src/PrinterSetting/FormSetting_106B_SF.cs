@@ -937,7 +937,14 @@ namespace BRITETO.PrinterSetting
         {
             if (!printer.IsPortOpen)
             {
-                printer.OpenPort();
+                try
+                {
+                    printer.OpenPort();
+                }
+                catch (BRITETO.ProvideBase.ExceptionData)
+                {
+                    // 打开失败时端口仍关闭，由下面的判断提示
+                }
             }
             if (!printer.IsPortOpen)
             {
@@ -986,11 +993,19 @@ namespace BRITETO.PrinterSetting
             int ilen=0;
             if (!printer.IsPortOpen)
             {
-                printer.OpenPort();
+                try
+                {
+                    printer.OpenPort();
+                }
+                catch (BRITETO.ProvideBase.ExceptionData)
+                {
+                    // 打开失败时端口仍关闭，由下面的判断提示
+                }
             }
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(ResourceMine.connectFailure);
+                this.Close();
                 return;
             }
             // The TSC protocol reads with the text command; every other protocol uses the two-byte
@@ -1224,7 +1239,14 @@ namespace BRITETO.PrinterSetting
             
             if (!printer.IsPortOpen)
             {
-                printer.OpenPort();
+                try
+                {
+                    printer.OpenPort();
+                }
+                catch (BRITETO.ProvideBase.ExceptionData)
+                {
+                    // 打开失败时端口仍关闭，由下面的判断提示
+                }
             }
             if (!printer.IsPortOpen)
             {

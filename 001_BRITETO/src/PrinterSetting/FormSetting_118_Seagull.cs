@@ -1112,7 +1112,14 @@ namespace BRITETO.PrinterSetting
 		{
 			if (!printer.IsPortOpen)
 			{
-				printer.OpenPort();
+				try
+				{
+					printer.OpenPort();
+				}
+				catch (BRITETO.ProvideBase.ExceptionData)
+				{
+					// 打开失败时端口仍关闭，由下面的判断提示
+				}
 			}
 			if (!printer.IsPortOpen)
 			{
@@ -1176,11 +1183,19 @@ namespace BRITETO.PrinterSetting
 			int readLen = 0;
 			if (!printer.IsPortOpen)
 			{
-				printer.OpenPort();
+				try
+				{
+					printer.OpenPort();
+				}
+				catch (BRITETO.ProvideBase.ExceptionData)
+				{
+					// 打开失败时端口仍关闭，由下面的判断提示
+				}
 			}
 			if (!printer.IsPortOpen)
 			{
 				MessageBox.Show(ResourceMine.connectFailure);
+				this.Close();
 				return;
 			}
 
@@ -1472,7 +1487,14 @@ namespace BRITETO.PrinterSetting
 
 			if (!printer.IsPortOpen)
 			{
-				printer.OpenPort();
+				try
+				{
+					printer.OpenPort();
+				}
+				catch (BRITETO.ProvideBase.ExceptionData)
+				{
+					// 打开失败时端口仍关闭，由下面的判断提示
+				}
 			}
 
 			if (!printer.IsPortOpen)
