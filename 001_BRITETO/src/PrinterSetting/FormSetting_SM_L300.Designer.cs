@@ -489,7 +489,7 @@ namespace BRITETO.PrinterSetting
                 }
                 catch (BRITETO.ProvideBase.ExceptionData)
                 {
-                    // 打开失败时由下面的判断提示
+                    // 打开失败时端口仍关闭，由下面的判断提示
                 }
             }
 
