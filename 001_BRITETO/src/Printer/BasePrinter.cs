@@ -145,6 +145,22 @@ namespace BRITETO.Printer
 		}
 
 		/// <summary>
+		/// 打开端口，失败时不抛出异常、端口仍关闭；设置窗体随后以 IsPortOpen 判断并提示连接失败
+		/// </summary>
+		/// <returns>端口是否已打开</returns>
+		internal bool TryOpenPort()
+		{
+			try
+			{
+				port.OpenPort();
+			}
+			catch (ExceptionData)
+			{
+			}
+			return IsPortOpen;
+		}
+
+		/// <summary>
 		/// 关闭端口
 		/// </summary>
 		public void ClosePort()

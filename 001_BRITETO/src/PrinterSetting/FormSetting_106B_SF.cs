@@ -937,14 +937,7 @@ namespace BRITETO.PrinterSetting
         {
             if (!printer.IsPortOpen)
             {
-                try
-                {
-                    printer.OpenPort();
-                }
-                catch (BRITETO.ProvideBase.ExceptionData)
-                {
-                    // 打开失败时端口仍关闭，由下面的判断提示
-                }
+                printer.TryOpenPort();
             }
             if (!printer.IsPortOpen)
             {
@@ -993,14 +986,7 @@ namespace BRITETO.PrinterSetting
             int ilen=0;
             if (!printer.IsPortOpen)
             {
-                try
-                {
-                    printer.OpenPort();
-                }
-                catch (BRITETO.ProvideBase.ExceptionData)
-                {
-                    // 打开失败时端口仍关闭，由下面的判断提示
-                }
+                printer.TryOpenPort();
             }
             if (!printer.IsPortOpen)
             {
@@ -1239,14 +1225,7 @@ namespace BRITETO.PrinterSetting
             
             if (!printer.IsPortOpen)
             {
-                try
-                {
-                    printer.OpenPort();
-                }
-                catch (BRITETO.ProvideBase.ExceptionData)
-                {
-                    // 打开失败时端口仍关闭，由下面的判断提示
-                }
+                printer.TryOpenPort();
             }
             if (!printer.IsPortOpen)
             {

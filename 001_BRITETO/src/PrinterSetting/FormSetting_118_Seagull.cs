@@ -1112,14 +1112,7 @@ namespace BRITETO.PrinterSetting
 		{
 			if (!printer.IsPortOpen)
 			{
-				try
-				{
-					printer.OpenPort();
-				}
-				catch (BRITETO.ProvideBase.ExceptionData)
-				{
-					// 打开失败时端口仍关闭，由下面的判断提示
-				}
+				printer.TryOpenPort();
 			}
 			if (!printer.IsPortOpen)
 			{
@@ -1183,14 +1176,7 @@ namespace BRITETO.PrinterSetting
 			int readLen = 0;
 			if (!printer.IsPortOpen)
 			{
-				try
-				{
-					printer.OpenPort();
-				}
-				catch (BRITETO.ProvideBase.ExceptionData)
-				{
-					// 打开失败时端口仍关闭，由下面的判断提示
-				}
+				printer.TryOpenPort();
 			}
 			if (!printer.IsPortOpen)
 			{
@@ -1487,14 +1473,7 @@ namespace BRITETO.PrinterSetting
 
 			if (!printer.IsPortOpen)
 			{
-				try
-				{
-					printer.OpenPort();
-				}
-				catch (BRITETO.ProvideBase.ExceptionData)
-				{
-					// 打开失败时端口仍关闭，由下面的判断提示
-				}
+				printer.TryOpenPort();
 			}
 
 			if (!printer.IsPortOpen)

@@ -66,14 +66,7 @@ namespace BRITETO.PrinterSetting
             byte[] buffer2 = new byte[] { 0x12, 0x63 };
             if (!this.printer.IsPortOpen)
             {
-                try
-                {
-                    this.printer.OpenPort();
-                }
-                catch (BRITETO.ProvideBase.ExceptionData)
-                {
-                    // 打开失败时端口仍关闭，由下面的判断提示
-                }
+                this.printer.TryOpenPort();
             }
             if (!this.printer.IsPortOpen)
             {
@@ -362,14 +355,7 @@ namespace BRITETO.PrinterSetting
             int readCount = 0;
             if (!this.printer.IsPortOpen)
             {
-                try
-                {
-                    this.printer.OpenPort();
-                }
-                catch (BRITETO.ProvideBase.ExceptionData)
-                {
-                    // 打开失败时端口仍关闭，由下面的判断提示
-                }
+                this.printer.TryOpenPort();
             }
             if (!this.printer.IsPortOpen)
             {

@@ -123,14 +123,7 @@ namespace BRITETO.PrinterSetting
             // error instead of going on to write.
             if (!printer.IsPortOpen)
             {
-                try
-                {
-                    printer.OpenPort();
-                }
-                catch (BRITETO.ProvideBase.ExceptionData)
-                {
-                    // 打开失败时端口仍关闭，由下面的判断提示
-                }
+                printer.TryOpenPort();
             }
 
             if (!printer.IsPortOpen)
@@ -437,14 +430,7 @@ namespace BRITETO.PrinterSetting
             {
                 if (!printer.IsPortOpen)
                 {
-                    try
-                    {
-                        printer.OpenPort();
-                    }
-                    catch (BRITETO.ProvideBase.ExceptionData)
-                    {
-                        // 打开失败时端口仍关闭，由下面的判断提示
-                    }
+                    printer.TryOpenPort();
                 }
 
                 if (!printer.IsPortOpen)

@@ -87,14 +87,7 @@ namespace BRITETO.PrinterSetting
 
             if (!printer.IsPortOpen)
             {
-                try
-                {
-                    printer.OpenPort();
-                }
-                catch (BRITETO.ProvideBase.ExceptionData)
-                {
-                    // 打开失败时端口仍关闭，由下面的判断提示
-                }
+                printer.TryOpenPort();
             }
 
             if (!printer.IsPortOpen)
@@ -329,14 +322,7 @@ namespace BRITETO.PrinterSetting
             {
                 if (!printer.IsPortOpen)
                 {
-                    try
-                    {
-                        printer.OpenPort();
-                    }
-                    catch (BRITETO.ProvideBase.ExceptionData)
-                    {
-                        // 打开失败时端口仍关闭，由下面的判断提示
-                    }
+                    printer.TryOpenPort();
                 }
 
                 if (!printer.IsPortOpen)

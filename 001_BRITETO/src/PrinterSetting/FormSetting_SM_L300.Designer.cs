@@ -483,14 +483,7 @@ namespace BRITETO.PrinterSetting
 
             if (!printer.IsPortOpen)
             {
-                try
-                {
-                    printer.OpenPort();
-                }
-                catch (BRITETO.ProvideBase.ExceptionData)
-                {
-                    // 打开失败时端口仍关闭，由下面的判断提示
-                }
+                printer.TryOpenPort();
             }
 
             if (!printer.IsPortOpen)
@@ -712,7 +705,7 @@ namespace BRITETO.PrinterSetting
             {
                 if (!printer.IsPortOpen)
                 {
-                    printer.OpenPort();
+                    printer.TryOpenPort();
                 }
 
                 if (!printer.IsPortOpen)
@@ -744,10 +737,6 @@ namespace BRITETO.PrinterSetting
                     MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsSuccess);
                 }
                 Close();
-            }
-            catch (BRITETO.ProvideBase.ExceptionData)
-            {
-                MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure);
             }
             catch (FormatException)
             {

@@ -455,14 +455,7 @@ namespace BRITETO.PrinterSetting
 			// The port is opened only if it is not already open, and every later path closes it.
 			if(!printer.IsPortOpen)
 			{
-				try
-				{
-					printer.OpenPort();
-				}
-				catch (BRITETO.ProvideBase.ExceptionData)
-				{
-					// 打开失败时端口仍关闭，由下面的判断提示
-				}
+				printer.TryOpenPort();
 			}
 
 			if (!printer.IsPortOpen)
@@ -652,14 +645,7 @@ namespace BRITETO.PrinterSetting
             {
                 if (!printer.IsPortOpen)
                 {
-                    try
-                    {
-                        printer.OpenPort();
-                    }
-                    catch (BRITETO.ProvideBase.ExceptionData)
-                    {
-                        // 打开失败时端口仍关闭，由下面的判断提示
-                    }
+                    printer.TryOpenPort();
                 }
 
                 if (!printer.IsPortOpen)
