@@ -119,7 +119,7 @@ namespace BRITETO.PrinterSetting
 		private int intSettingCount = 0;
 		private int iVersionValue;
 		private int iPreventGluePaperVer;
-		private int iCC;
+		private int iLengthLockedVer;
 		private int iCurPosi;
 
 		/// <summary>
@@ -1091,7 +1091,7 @@ namespace BRITETO.PrinterSetting
 			// These version thresholds must be set before InitControls and ReadSettings compare
 			// against them.
 			iPreventGluePaperVer = 102;			
-			this.iCC = 123;
+			this.iLengthLockedVer = 123;
 
 			groupBox1.Enabled = GlobalConst.HaveRibbon.Contains(PrinterName + ",");
 
@@ -1163,9 +1163,9 @@ namespace BRITETO.PrinterSetting
 			// value that stays.
 			groupBox1.Enabled = GlobalConst.LPG4_NoHot.IndexOf(PrinterName + ",") == -1;
 
-			// The two length fields can be edited only while the version is below iCC.
-			txtMaxMarkLength.Enabled = (iVersionValue < iCC);
-			txtLabelLength.Enabled = (iVersionValue < iCC);
+			// The two length fields can be edited only while the version is below iLengthLockedVer.
+			txtMaxMarkLength.Enabled = (iVersionValue < iLengthLockedVer);
+			txtLabelLength.Enabled = (iVersionValue < iLengthLockedVer);
 		}
 
 		/// <summary>
@@ -1497,32 +1497,32 @@ namespace BRITETO.PrinterSetting
 				// The frame is the command prefix followed by the whole block: 2 + 256 bytes for
 				// protocol 0, or 6 + 256 bytes for protocol 1. Any other protocol value writes
 				// nothing and leaves writeSuc false.
-				byte[] WriteFin = new byte[270];
+				byte[] writeFrame = new byte[270];
 				if (WhichProtocol == 0)
 				{
-					WriteFin[0] = EsplayerCommand[0];
-					WriteFin[1] = EsplayerCommand[1];
+					writeFrame[0] = EsplayerCommand[0];
+					writeFrame[1] = EsplayerCommand[1];
 					for (int i = 0; i < 256; i++)
 					{
-						WriteFin[i + 2] = dataReceived[i];
+						writeFrame[i + 2] = dataReceived[i];
 					}
 					
-					writeSuc = printer.WriteData(WriteFin, (int)(dataReceived.Length + EsplayerCommand.Length));
+					writeSuc = printer.WriteData(writeFrame, (int)(dataReceived.Length + EsplayerCommand.Length));
 				}
 				if (1 == WhichProtocol)
 				{
-					WriteFin[0] = writeCommand[0];
-					WriteFin[1] = writeCommand[1];
-					WriteFin[2] = writeCommand[2];
-					WriteFin[3] = writeCommand[3];
-					WriteFin[4] = writeCommand[4];
-					WriteFin[5] = writeCommand[5];
+					writeFrame[0] = writeCommand[0];
+					writeFrame[1] = writeCommand[1];
+					writeFrame[2] = writeCommand[2];
+					writeFrame[3] = writeCommand[3];
+					writeFrame[4] = writeCommand[4];
+					writeFrame[5] = writeCommand[5];
 					for (int i = 0; i < 256; i++)
 					{
-						WriteFin[i + 6] = dataReceived[i];
+						writeFrame[i + 6] = dataReceived[i];
 					}
 
-					writeSuc = printer.WriteData(WriteFin, (int)(dataReceived.Length + writeCommand.Length));
+					writeSuc = printer.WriteData(writeFrame, (int)(dataReceived.Length + writeCommand.Length));
 				}
 
 				if (!writeSuc)
@@ -1681,12 +1681,11 @@ namespace BRITETO.PrinterSetting
 			#endregion
 
 			#region 2013/09/24 标签最小长度
-			int temp = 0;			
 			// Stored as dots, little-endian. For example, 30 mm at 8 dots per mm gives 240, so
 			// byte 134 = 240 and byte 135 = 0.
-			temp = (int)(int.Parse(this.txtMinLabelLength.Text.Trim()) * DotPerMM);
-			this.dataReceived[134] = (byte)(temp % 256);
-			this.dataReceived[135] = (byte)(temp / 256);
+			int minLabelDots = (int)(int.Parse(this.txtMinLabelLength.Text.Trim()) * DotPerMM);
+			this.dataReceived[134] = (byte)(minLabelDots % 256);
+			this.dataReceived[135] = (byte)(minLabelDots / 256);
 			#endregion
 		}
 
