@@ -1122,7 +1122,7 @@ namespace BRITETO.PrinterSetting
 
 			// The version is queried only for protocol 1. Otherwise iVersionValue keeps its
 			// previous value, which is 0 on first load, and the lower-version branch applies.
-			if (1 == WhichProtocol)
+			if (TSC_PROTOCOL == WhichProtocol)
 			{
 				iVersionValue = printer.CheckVersionTSC();
 			}
@@ -1186,18 +1186,18 @@ namespace BRITETO.PrinterSetting
 			}
 
 			byte[] TsplayerCommand = new byte[6];
-			TsplayerCommand[0] = (byte)0x5A;
-			TsplayerCommand[1] = (byte)0x5A;
-			TsplayerCommand[2] = (byte)0x5A;
-			TsplayerCommand[3] = (byte)0x43;
-			TsplayerCommand[4] = (byte)0x52;
-			TsplayerCommand[5] = (byte)0x0A;
+			TsplayerCommand[0] = 0x5A;
+			TsplayerCommand[1] = 0x5A;
+			TsplayerCommand[2] = 0x5A;
+			TsplayerCommand[3] = 0x43;
+			TsplayerCommand[4] = 0x52;
+			TsplayerCommand[5] = 0x0A;
 
 			byte[] EsplayerCommand = new byte[2];
-			EsplayerCommand[0] = (byte)0x12;
-			EsplayerCommand[1] = (byte)0x62;
+			EsplayerCommand[0] = 0x12;
+			EsplayerCommand[1] = 0x62;
 
-			if (1 == WhichProtocol)
+			if (TSC_PROTOCOL == WhichProtocol)
 			{
 				printer.WriteData(TsplayerCommand, TsplayerCommand.Length);// tscprinter 
 			}
@@ -1220,7 +1220,7 @@ namespace BRITETO.PrinterSetting
 				int secondReadLen = printer.ReadData(ref tempReceive, 0, 256, 5);
 				for (int i = 0; i < secondReadLen; i++)
 				{
-					dataReceived[(int)(readLen + i)] = tempReceive[i];
+					dataReceived[readLen + i] = tempReceive[i];
 				}
 			}
 
@@ -1460,16 +1460,16 @@ namespace BRITETO.PrinterSetting
 			}
 
 			byte[] EsplayerCommand = new byte[2];
-			EsplayerCommand[0] = (byte)0x12;
-			EsplayerCommand[1] = (byte)0x63;
+			EsplayerCommand[0] = 0x12;
+			EsplayerCommand[1] = 0x63;
 
 			byte[] writeCommand = new byte[6];
-			writeCommand[0] = (byte)0x5A;
-			writeCommand[1] = (byte)0x5A;
-			writeCommand[2] = (byte)0x5A;
-			writeCommand[3] = (byte)0x43;
-			writeCommand[4] = (byte)0x57;
-			writeCommand[5] = (byte)0x20;
+			writeCommand[0] = 0x5A;
+			writeCommand[1] = 0x5A;
+			writeCommand[2] = 0x5A;
+			writeCommand[3] = 0x43;
+			writeCommand[4] = 0x57;
+			writeCommand[5] = 0x20;
 
 			if (!printer.IsPortOpen)
 			{
@@ -1498,18 +1498,18 @@ namespace BRITETO.PrinterSetting
 				// protocol 0, or 6 + 256 bytes for protocol 1. Any other protocol value writes
 				// nothing and leaves writeSuc false.
 				byte[] writeFrame = new byte[270];
-				if (WhichProtocol == 0)
+				if (WhichProtocol == ESC_PROTOCOL)
 				{
 					writeFrame[0] = EsplayerCommand[0];
 					writeFrame[1] = EsplayerCommand[1];
-					for (int i = 0; i < 256; i++)
+					for (int i = 0; i < dataReceived.Length; i++)
 					{
-						writeFrame[i + 2] = dataReceived[i];
+						writeFrame[i + EsplayerCommand.Length] = dataReceived[i];
 					}
 					
-					writeSuc = printer.WriteData(writeFrame, (int)(dataReceived.Length + EsplayerCommand.Length));
+					writeSuc = printer.WriteData(writeFrame, dataReceived.Length + EsplayerCommand.Length);
 				}
-				if (1 == WhichProtocol)
+				if (TSC_PROTOCOL == WhichProtocol)
 				{
 					writeFrame[0] = writeCommand[0];
 					writeFrame[1] = writeCommand[1];
@@ -1517,12 +1517,12 @@ namespace BRITETO.PrinterSetting
 					writeFrame[3] = writeCommand[3];
 					writeFrame[4] = writeCommand[4];
 					writeFrame[5] = writeCommand[5];
-					for (int i = 0; i < 256; i++)
+					for (int i = 0; i < dataReceived.Length; i++)
 					{
-						writeFrame[i + 6] = dataReceived[i];
+						writeFrame[i + writeCommand.Length] = dataReceived[i];
 					}
 
-					writeSuc = printer.WriteData(writeFrame, (int)(dataReceived.Length + writeCommand.Length));
+					writeSuc = printer.WriteData(writeFrame, dataReceived.Length + writeCommand.Length);
 				}
 
 				if (!writeSuc)
