@@ -98,7 +98,7 @@ namespace BRITETO.ProvideBase
             if (string.IsNullOrEmpty(appPath))
             {
                 //检测当前目录是否有写文件权限
-                bool bPower = true;
+                bool bWritable = true;
                 appPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
                 try
                 {
@@ -110,20 +110,20 @@ namespace BRITETO.ProvideBase
                 }
                 catch
                 {
-                    bPower = false;
+                    bWritable = false;
                 }
 
-                if (!bPower)
+                if (!bWritable)
                 {
                     // The last folder name of the application base becomes a subfolder of
                     // LocalApplicationData, e.g. "C:\Apps\Tool\" → "<LocalApplicationData>\Tool\".
                     string[] arrPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
-                    string sLogFileName = "";
+                    string sAppFolderName = "";
                     if (arrPath.Length > 0)
                     {
-                        sLogFileName = arrPath[arrPath.Length - 1] + "\\";
+                        sAppFolderName = arrPath[arrPath.Length - 1] + "\\";
                     }
-                    appPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\" + sLogFileName;
+                    appPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\" + sAppFolderName;
                     if (!Directory.Exists(appPath))
                     {
                         Directory.CreateDirectory(appPath);
@@ -152,10 +152,10 @@ namespace BRITETO.ProvideBase
 
             if (string.IsNullOrEmpty(path))
             {
-                int lastPoint = logFileFullName.LastIndexOf("\\");
-                if (lastPoint > 0)
+                int lastBackslash = logFileFullName.LastIndexOf("\\");
+                if (lastBackslash > 0)
                 {
-                    logFileFullName = logFileFullName.Substring(0, lastPoint + 1);
+                    logFileFullName = logFileFullName.Substring(0, lastBackslash + 1);
                 }
             }
             // A missing dot is added here as in the split branch below.
@@ -260,15 +260,15 @@ namespace BRITETO.ProvideBase
             // Null or empty data is written as "(null)".
             if (errorData == null || errorData.Count == 0)
                 return "(null)";
-            StringBuilder sVar = new StringBuilder();
+            StringBuilder sbData = new StringBuilder();
             int iIndex = 0;
             foreach (DictionaryEntry de in errorData)
             {
                 // One line per entry, e.g. "[0]:Port=COM1".
-                sVar.Append(string.Format("[{0}]:{1}{2}", iIndex.ToString().Trim(), de.Key + "=" + de.Value, Environment.NewLine));
+                sbData.Append(string.Format("[{0}]:{1}{2}", iIndex.ToString().Trim(), de.Key + "=" + de.Value, Environment.NewLine));
                 iIndex++;
             }
-            return sVar.ToString();
+            return sbData.ToString();
         }
 
 
