@@ -119,7 +119,7 @@ namespace BRITETO.PrinterSetting
 		private int intSettingCount = 0;
 		private int iVersionValue;
 		private int iPreventGluePaperVer;
-		private int iCC;
+		private int iLengthLockedVer;
 		private int iCurPosi;
 
 		/// <summary>
@@ -1091,7 +1091,7 @@ namespace BRITETO.PrinterSetting
 			// These version thresholds must be set before InitControls and ReadSettings compare
 			// against them.
 			iPreventGluePaperVer = 102;			
-			this.iCC = 123;
+			this.iLengthLockedVer = 123;
 
 			groupBox1.Enabled = GlobalConst.HaveRibbon.Contains(PrinterName + ",");
 
@@ -1122,7 +1122,7 @@ namespace BRITETO.PrinterSetting
 
 			// The version is queried only for protocol 1. Otherwise iVersionValue keeps its
 			// previous value, which is 0 on first load, and the lower-version branch applies.
-			if (1 == WhichProtocol)
+			if (TSC_PROTOCOL == WhichProtocol)
 			{
 				iVersionValue = printer.CheckVersionTSC();
 			}
@@ -1163,9 +1163,9 @@ namespace BRITETO.PrinterSetting
 			// value that stays.
 			groupBox1.Enabled = GlobalConst.LPG4_NoHot.IndexOf(PrinterName + ",") == -1;
 
-			// The two length fields can be edited only while the version is below iCC.
-			txtMaxMarkLength.Enabled = (iVersionValue < iCC);
-			txtLabelLength.Enabled = (iVersionValue < iCC);
+			// The two length fields can be edited only while the version is below iLengthLockedVer.
+			txtMaxMarkLength.Enabled = (iVersionValue < iLengthLockedVer);
+			txtLabelLength.Enabled = (iVersionValue < iLengthLockedVer);
 		}
 
 		/// <summary>
@@ -1186,18 +1186,18 @@ namespace BRITETO.PrinterSetting
 			}
 
 			byte[] TsplayerCommand = new byte[6];
-			TsplayerCommand[0] = (byte)0x5A;
-			TsplayerCommand[1] = (byte)0x5A;
-			TsplayerCommand[2] = (byte)0x5A;
-			TsplayerCommand[3] = (byte)0x43;
-			TsplayerCommand[4] = (byte)0x52;
-			TsplayerCommand[5] = (byte)0x0A;
+			TsplayerCommand[0] = 0x5A;
+			TsplayerCommand[1] = 0x5A;
+			TsplayerCommand[2] = 0x5A;
+			TsplayerCommand[3] = 0x43;
+			TsplayerCommand[4] = 0x52;
+			TsplayerCommand[5] = 0x0A;
 
 			byte[] EsplayerCommand = new byte[2];
-			EsplayerCommand[0] = (byte)0x12;
-			EsplayerCommand[1] = (byte)0x62;
+			EsplayerCommand[0] = 0x12;
+			EsplayerCommand[1] = 0x62;
 
-			if (1 == WhichProtocol)
+			if (TSC_PROTOCOL == WhichProtocol)
 			{
 				printer.WriteData(TsplayerCommand, TsplayerCommand.Length);// tscprinter 
 			}
@@ -1220,7 +1220,7 @@ namespace BRITETO.PrinterSetting
 				int secondReadLen = printer.ReadData(ref tempReceive, 0, 256, 5);
 				for (int i = 0; i < secondReadLen; i++)
 				{
-					dataReceived[(int)(readLen + i)] = tempReceive[i];
+					dataReceived[readLen + i] = tempReceive[i];
 				}
 			}
 
@@ -1460,16 +1460,16 @@ namespace BRITETO.PrinterSetting
 			}
 
 			byte[] EsplayerCommand = new byte[2];
-			EsplayerCommand[0] = (byte)0x12;
-			EsplayerCommand[1] = (byte)0x63;
+			EsplayerCommand[0] = 0x12;
+			EsplayerCommand[1] = 0x63;
 
 			byte[] writeCommand = new byte[6];
-			writeCommand[0] = (byte)0x5A;
-			writeCommand[1] = (byte)0x5A;
-			writeCommand[2] = (byte)0x5A;
-			writeCommand[3] = (byte)0x43;
-			writeCommand[4] = (byte)0x57;
-			writeCommand[5] = (byte)0x20;
+			writeCommand[0] = 0x5A;
+			writeCommand[1] = 0x5A;
+			writeCommand[2] = 0x5A;
+			writeCommand[3] = 0x43;
+			writeCommand[4] = 0x57;
+			writeCommand[5] = 0x20;
 
 			if (!printer.IsPortOpen)
 			{
@@ -1497,32 +1497,32 @@ namespace BRITETO.PrinterSetting
 				// The frame is the command prefix followed by the whole block: 2 + 256 bytes for
 				// protocol 0, or 6 + 256 bytes for protocol 1. Any other protocol value writes
 				// nothing and leaves writeSuc false.
-				byte[] WriteFin = new byte[270];
-				if (WhichProtocol == 0)
+				byte[] writeFrame = new byte[270];
+				if (WhichProtocol == ESC_PROTOCOL)
 				{
-					WriteFin[0] = EsplayerCommand[0];
-					WriteFin[1] = EsplayerCommand[1];
-					for (int i = 0; i < 256; i++)
+					writeFrame[0] = EsplayerCommand[0];
+					writeFrame[1] = EsplayerCommand[1];
+					for (int i = 0; i < dataReceived.Length; i++)
 					{
-						WriteFin[i + 2] = dataReceived[i];
+						writeFrame[i + EsplayerCommand.Length] = dataReceived[i];
 					}
 					
-					writeSuc = printer.WriteData(WriteFin, (int)(dataReceived.Length + EsplayerCommand.Length));
+					writeSuc = printer.WriteData(writeFrame, dataReceived.Length + EsplayerCommand.Length);
 				}
-				if (1 == WhichProtocol)
+				if (TSC_PROTOCOL == WhichProtocol)
 				{
-					WriteFin[0] = writeCommand[0];
-					WriteFin[1] = writeCommand[1];
-					WriteFin[2] = writeCommand[2];
-					WriteFin[3] = writeCommand[3];
-					WriteFin[4] = writeCommand[4];
-					WriteFin[5] = writeCommand[5];
-					for (int i = 0; i < 256; i++)
+					writeFrame[0] = writeCommand[0];
+					writeFrame[1] = writeCommand[1];
+					writeFrame[2] = writeCommand[2];
+					writeFrame[3] = writeCommand[3];
+					writeFrame[4] = writeCommand[4];
+					writeFrame[5] = writeCommand[5];
+					for (int i = 0; i < dataReceived.Length; i++)
 					{
-						WriteFin[i + 6] = dataReceived[i];
+						writeFrame[i + writeCommand.Length] = dataReceived[i];
 					}
 
-					writeSuc = printer.WriteData(WriteFin, (int)(dataReceived.Length + writeCommand.Length));
+					writeSuc = printer.WriteData(writeFrame, dataReceived.Length + writeCommand.Length);
 				}
 
 				if (!writeSuc)
@@ -1681,12 +1681,11 @@ namespace BRITETO.PrinterSetting
 			#endregion
 
 			#region 2013/09/24 标签最小长度
-			int temp = 0;			
 			// Stored as dots, little-endian. For example, 30 mm at 8 dots per mm gives 240, so
 			// byte 134 = 240 and byte 135 = 0.
-			temp = (int)(int.Parse(this.txtMinLabelLength.Text.Trim()) * DotPerMM);
-			this.dataReceived[134] = (byte)(temp % 256);
-			this.dataReceived[135] = (byte)(temp / 256);
+			int minLabelDots = (int)(int.Parse(this.txtMinLabelLength.Text.Trim()) * DotPerMM);
+			this.dataReceived[134] = (byte)(minLabelDots % 256);
+			this.dataReceived[135] = (byte)(minLabelDots / 256);
 			#endregion
 		}
 
