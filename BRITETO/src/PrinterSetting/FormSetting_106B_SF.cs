@@ -946,17 +946,17 @@ namespace BRITETO.PrinterSetting
             }
             if (this.WhichProtocol == ESC_PROTOCOL)
             {
-                byte[] PackageToPrint = new byte[] { 0x1D, 0x49, 0x41 };
-                printer.WriteData(PackageToPrint, PackageToPrint.Length);
+                byte[] versionQuery = new byte[] { 0x1D, 0x49, 0x41 };
+                printer.WriteData(versionQuery, versionQuery.Length);
                 // The pause gives the printer time to answer the version query before the single
                 // read.
                 Thread.Sleep(200);
-                byte[] DataRecevied = new byte[20];
-                printer.ReadData(ref DataRecevied);
+                byte[] versionReply = new byte[20];
+                printer.ReadData(ref versionReply);
                 // The version is built from ASCII digits at reply positions 1, 3, 4, 6 and 7, each
                 // with '0' (48) subtracted. For example, digits 1,5,2,3,4 give 100 + 52*10 + 3*10
                 // + 4 = 654. The result is compared with iPreventGluePaperVer (150).
-                this.iVersionValue = (DataRecevied[1] - 48) * 100 + ((DataRecevied[3] - 48) * 10 + (DataRecevied[4] - 48)) * 10 + (DataRecevied[6] - 48) * 10 + (DataRecevied[7] - 48);
+                this.iVersionValue = (versionReply[1] - 48) * 100 + ((versionReply[3] - 48) * 10 + (versionReply[4] - 48)) * 10 + (versionReply[6] - 48) * 10 + (versionReply[7] - 48);
 
             }
             if (this.WhichProtocol == TSC_PROTOCOL)
@@ -1001,11 +1001,11 @@ namespace BRITETO.PrinterSetting
 
             if (this.WhichProtocol == TSC_PROTOCOL)
             {
-                printer.WriteData(readPkg, 6);
+                printer.WriteData(readPkg, readPkg.Length);
             }
             else
             {
-                printer.WriteData(cmdText, 2);
+                printer.WriteData(cmdText, cmdText.Length);
             }
 
             // The pause lets the printer start sending the block before the first read.
@@ -1023,7 +1023,7 @@ namespace BRITETO.PrinterSetting
             }
             // The checksum is taken over the block as received, so it has to be computed after
             // both reads have filled the buffer.
-            int temp = this.CreateCKSum();
+            int sum = this.CreateCKSum();
             // The first byte must be 0x78 before the checksum is even compared. On any failure the
             // port is closed and the dialog shuts without filling in any control.
             if (this.dataReceived[0] != 0x78)
@@ -1033,7 +1033,7 @@ namespace BRITETO.PrinterSetting
                 this.Close();
                 return;
             }
-            else if (this.dataReceived[254] != (byte)(temp % 256) || this.dataReceived[255] != (byte)(temp / 256))
+            else if (this.dataReceived[254] != (byte)(sum % 256) || this.dataReceived[255] != (byte)(sum / 256))
             {
                 MessageBox.Show(ResourceMine.CheckCodeMismatched);
                 this.printer.ClosePort();
@@ -1053,15 +1053,15 @@ namespace BRITETO.PrinterSetting
 
         private void SplitSetting()
         {
-            byte[] font=new byte[10];
+            byte[] name=new byte[10];
             int i;
             for (i = 0; i < 10; i++)
             {
-                font[i] = this.dataReceived[10 + i];
+                name[i] = this.dataReceived[10 + i];
             }
             // The Bluetooth name takes bytes 10 to 19 and is decoded with the system default
             // encoding. Trailing zero bytes stay in the text.
-            this.txtBluetoothName.Text=System.Text.Encoding.Default.GetString(font);
+            this.txtBluetoothName.Text=System.Text.Encoding.Default.GetString(name);
             byte[] pwd=new byte[4];
             for (i = 0; i < 4; i++)
             {
@@ -1189,7 +1189,7 @@ namespace BRITETO.PrinterSetting
             // byte values. A byte past the last item leaves the combo empty, which writes 255.
             if (this.dataReceived[84] < this.cmbDHCP.Items.Count)
             {
-                this.cmbDHCP.SelectedIndex = (int)this.dataReceived[84];
+                this.cmbDHCP.SelectedIndex = this.dataReceived[84];
             }
 
             // Each address is stored as four octets in order: IP at 88 to 91, subnet at 92 to 95,
@@ -1212,7 +1212,7 @@ namespace BRITETO.PrinterSetting
       
 		private void btnWrite_Click(object sender, System.EventArgs e)
 		{
-            bool blTrue = false;
+            bool blWritten = false;
             // After the first write, the protocol is asked of the printer again instead of
             // trusting the value set by the caller.
             this.intSettingCount++;
@@ -1247,11 +1247,11 @@ namespace BRITETO.PrinterSetting
                 {
                     writeData[0] = cmdText[0];
                     writeData[1] = cmdText[1];
-                    for (int i = 0; i < 256; i++)
+                    for (int i = 0; i < this.dataReceived.Length; i++)
                     {
                         writeData[i + 2] = this.dataReceived[i];
                     }
-                    blTrue = printer.WriteData(writeData, this.dataReceived.Length + cmdText.Length);
+                    blWritten = printer.WriteData(writeData, this.dataReceived.Length + cmdText.Length);
 
                 }
                 if (WhichProtocol == TSC_PROTOCOL)
@@ -1262,14 +1262,14 @@ namespace BRITETO.PrinterSetting
                     writeData[3] = writePkg[3];
                     writeData[4] = writePkg[4];
                     writeData[5] = writePkg[5];
-                    for (int i = 0; i < 256; i++)
+                    for (int i = 0; i < this.dataReceived.Length; i++)
                     {
                         writeData[i + 6] = this.dataReceived[i];
                     }
-                    blTrue = printer.WriteData(writeData, this.dataReceived.Length + writePkg.Length);
+                    blWritten = printer.WriteData(writeData, this.dataReceived.Length + writePkg.Length);
                 }
                   
-                if (!blTrue)
+                if (!blWritten)
                 { 
                     MessageBox.Show(ResourceMine.SettingsFailure);
                 }
@@ -1300,12 +1300,12 @@ namespace BRITETO.PrinterSetting
         {
             // The name is cut to 10 bytes, and shorter names are padded with zeros. A multi-byte
             // character can be split at the cut.
-            byte[] font = System.Text.Encoding.Default.GetBytes(this.txtBluetoothName.Text);
+            byte[] name = System.Text.Encoding.Default.GetBytes(this.txtBluetoothName.Text);
             for (int j = 0; j < 10; j++)
             {
-                if (j < font.Length)
+                if (j < name.Length)
                 {
-                    this.dataReceived[(10 + j)] = font[j];
+                    this.dataReceived[(10 + j)] = name[j];
                 }
                 else
                 {
