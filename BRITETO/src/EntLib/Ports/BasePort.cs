@@ -119,9 +119,8 @@ namespace BRITETO.EntLib.Ports
         /// <exception cref="BRITETO.ProvideBase.ExceptionData">写入失败引发异常</exception>
         public void WriteData(byte[] buffer, int offset, int count, int Retry, int Sleep)
         {
-            // Despite its name, this flag is set when a write fails with a non-timeout error. In
-            // that case no retry is made.
-            bool blnWriteSucess = false;
+            // Set when a write fails with a non-timeout error. In that case no retry is made.
+            bool blnWriteFailed = false;
             do
             {
                 try
@@ -137,7 +136,7 @@ namespace BRITETO.EntLib.Ports
                 }
                 catch (Exception)
                 {   //各种端口的写错误等全部转换为统一错误
-                    blnWriteSucess = true;
+                    blnWriteFailed = true;
                     break;
                 }
 
@@ -150,7 +149,7 @@ namespace BRITETO.EntLib.Ports
 
             // A successful write leaves Retry at 0 or above and the flag false, so only the two
             // failure paths reach the throw.
-            if (blnWriteSucess || Retry < 0)
+            if (blnWriteFailed || Retry < 0)
             {   //各种端口的写错误等全部转换为统一错误
                 throw new ExceptionData(string.Format(ResourceMine.writeDataNotSucess), ExceptionAction.All);
             }
