@@ -184,16 +184,16 @@ namespace BRITETO.EntLib.Data
                 {
                     // Always appends a child, even if an element with that name already exists, so
                     // repeated calls create duplicates.
-                    XmlElement xElem1 = doc.CreateElement(element);
+                    XmlElement xChild = doc.CreateElement(element);
                     if (attribute.Equals(""))
                     {
-                        xElem1.InnerText = value;
+                        xChild.InnerText = value;
                     }
                     else
                     {
-                        xElem1.SetAttribute(attribute, value);
+                        xChild.SetAttribute(attribute, value);
                     }
-                    xNode.AppendChild(xElem1);
+                    xNode.AppendChild(xChild);
                 }
                 // The whole document is rewritten on every call. Concurrent writers to the same
                 // file can overwrite each other's changes.
@@ -217,14 +217,14 @@ namespace BRITETO.EntLib.Data
                 doc.XmlResolver = null;
                 doc.Load(strXmlFilePath);
                 XmlNode xNode = doc.SelectSingleNode(node);
-                XmlElement xElem1 = (XmlElement)xNode;
+                XmlElement xElement = (XmlElement)xNode;
                 if (attribute.Equals(""))
                 {
-                    xElem1.InnerText = value;
+                    xElement.InnerText = value;
                 }
                 else
                 {
-                    xElem1.SetAttribute(attribute, value);
+                    xElement.SetAttribute(attribute, value);
                 }
                 doc.Save(strXmlFilePath);
             }
@@ -246,7 +246,7 @@ namespace BRITETO.EntLib.Data
                 doc.XmlResolver = null;
                 doc.Load(strXmlFilePath);
                 XmlNode xNode = doc.SelectSingleNode(node);
-                XmlElement xElem1 = (XmlElement)xNode;
+                XmlElement xElement = (XmlElement)xNode;
 
                 if (attribute.Equals(""))
                 {
@@ -254,7 +254,7 @@ namespace BRITETO.EntLib.Data
                 }
                 else
                 {
-                    xElem1.RemoveAttribute(attribute);
+                    xElement.RemoveAttribute(attribute);
                 }
                 doc.Save(strXmlFilePath);
             }
@@ -271,11 +271,9 @@ namespace BRITETO.EntLib.Data
         public static void CreateDataTableWithStringType(out DataTable dt, IEnumerable<DataSchemaColumn> DataSchemaColumns)
         {
             dt = new DataTable();
-            DataColumn column;
             foreach (DataSchemaColumn schemaColumn in DataSchemaColumns)
             {
-                column = new DataColumn(schemaColumn.Name);
-                dt.Columns.Add(column);
+                dt.Columns.Add(new DataColumn(schemaColumn.Name));
             }
         }
 
