@@ -62,8 +62,7 @@ namespace BRITETO.PrinterSetting
 
         private void btnWrite_Click(object sender, EventArgs e)
         {
-            bool flag = false;
-            byte[] buffer2 = new byte[] { 0x12, 0x63 };
+            byte[] command = new byte[] { 0x12, 0x63 };
             if (!this.printer.IsPortOpen)
             {
                 this.printer.TryOpenPort();
@@ -77,23 +76,22 @@ namespace BRITETO.PrinterSetting
                 try
                 {
                     this.ReplacePrintSetting();
-                    int num = this.CreateCKSum();
+                    int checksum = this.CreateCKSum();
                     // The checksum is the sum of bytes 0 to 0xFD, stored little-endian at 0xFE/0xFF.
                     // It must be computed after ReplacePrintSetting, or the printer gets a sum of the
                     // old values. For example, a sum of 0x1234 stores 0x34, then 0x12. The largest sum
                     // is 254 * 255 = 64770, so it always fits in two bytes.
-                    this.dataReceived[0xfe] = (byte) (num % 0x100);
-                    this.dataReceived[0xff] = (byte) (num / 0x100);
-                    byte[] buffer = new byte[270];
-                    buffer[0] = buffer2[0];
-                    buffer[1] = buffer2[1];
-                    for (int i = 0; i < 0x100; i++)
+                    this.dataReceived[0xfe] = (byte) (checksum % 0x100);
+                    this.dataReceived[0xff] = (byte) (checksum / 0x100);
+                    byte[] packet = new byte[270];
+                    packet[0] = command[0];
+                    packet[1] = command[1];
+                    for (int i = 0; i < this.dataReceived.Length; i++)
                     {
-                        buffer[i + 2] = this.dataReceived[i];
+                        packet[i + 2] = this.dataReceived[i];
                     }
                     // The length is 258: the two command bytes 0x12 0x63 plus the 256-byte block.
-                    flag = this.printer.WriteData(buffer, this.dataReceived.Length + buffer2.Length);
-                    if (!flag)
+                    if (!this.printer.WriteData(packet, this.dataReceived.Length + command.Length))
                     {
                         MessageBox.Show(ResourceMine.SettingsFailure);
                     }
@@ -172,12 +170,12 @@ namespace BRITETO.PrinterSetting
 
         private int CreateCKSum()
         {
-            int num = 0;
+            int sum = 0;
             for (int i = 0; i < 0xfe; i++)
             {
-                num += this.dataReceived[i];
+                sum += this.dataReceived[i];
             }
-            return num;
+            return sum;
         }
 
         protected override void Dispose(bool disposing)
@@ -364,8 +362,8 @@ namespace BRITETO.PrinterSetting
             }
             else
             {
-                byte[] buffer = new byte[] { 0x12, 0x62 };
-                this.printer.WriteData(buffer, 2);
+                byte[] command = new byte[] { 0x12, 0x62 };
+                this.printer.WriteData(command, command.Length);
                 // This gives the printer time to answer the 0x12 0x62 read command before the port
                 // is read.
                 Thread.Sleep(200);
@@ -375,14 +373,14 @@ namespace BRITETO.PrinterSetting
                 if (((this.dataReceived[0xfe] == 0) && (this.dataReceived[0xff] == 0)) && (readCount != 0x100))
                 {
                     Thread.Sleep(200);
-                    byte[] destinationArray = new byte[0x100];
-                    int num2 = this.printer.ReadData(ref destinationArray);
-                    for (int i = 0; i < num2; i++)
+                    byte[] rest = new byte[0x100];
+                    int restCount = this.printer.ReadData(ref rest);
+                    for (int i = 0; i < restCount; i++)
                     {
-                        this.dataReceived[readCount + i] = destinationArray[i];
+                        this.dataReceived[readCount + i] = rest[i];
                     }
                 }
-                int num3 = this.CreateCKSum();
+                int checksum = this.CreateCKSum();
                 // Byte 0 must be 120 for the block to count as a settings block. Otherwise the
                 // dialog closes without filling any field.
                 if (this.dataReceived[0] != 120)
@@ -391,7 +389,7 @@ namespace BRITETO.PrinterSetting
                     this.printer.ClosePort();
                     base.Close();
                 }
-                else if ((this.dataReceived[0xfe] != (num3 % 0x100)) || (this.dataReceived[0xff] != (num3 / 0x100)))
+                else if ((this.dataReceived[0xfe] != (checksum % 0x100)) || (this.dataReceived[0xff] != (checksum / 0x100)))
                 {
                     MessageBox.Show(ResourceMine.CheckCodeMismatched);
                     this.printer.ClosePort();
@@ -409,12 +407,12 @@ namespace BRITETO.PrinterSetting
         {
             // Encoding.Default is the system ANSI code page. Fields are cut by byte count, not
             // character count, and padded with zeros. The name takes 10 bytes at offset 10.
-            byte[] bytes = Encoding.Default.GetBytes(this.txtBluetoothName.Text);
+            byte[] nameBytes = Encoding.Default.GetBytes(this.txtBluetoothName.Text);
             for (int i = 0; i < 10; i++)
             {
-                if (i < bytes.Length)
+                if (i < nameBytes.Length)
                 {
-                    this.dataReceived[10 + i] = bytes[i];
+                    this.dataReceived[10 + i] = nameBytes[i];
                 }
                 else
                 {
@@ -422,12 +420,12 @@ namespace BRITETO.PrinterSetting
                 }
             }
             // The PIN takes 6 bytes at offsets 20 to 25.
-            byte[] buffer2 = Encoding.Default.GetBytes(this.txtPassword.Text);
+            byte[] pinBytes = Encoding.Default.GetBytes(this.txtPassword.Text);
             for (int j = 0; j < 6; j++)
             {
-                if (j < buffer2.Length)
+                if (j < pinBytes.Length)
                 {
-                    this.dataReceived[20 + j] = buffer2[j];
+                    this.dataReceived[20 + j] = pinBytes[j];
                 }
                 else
                 {
@@ -439,22 +437,22 @@ namespace BRITETO.PrinterSetting
             // Auto-connect is on at 0x55 and off at 0xAA (170).
             this.dataReceived[0x26] = this.chkAutoConnect.Checked ? ((byte) 0x55) : ((byte) 170);
             // A disabled host name box was never loaded, so the stored name goes back unchanged.
-            byte[] buffer3 = Encoding.Default.GetBytes(this.txtHostName.Text);
+            byte[] hostNameBytes = Encoding.Default.GetBytes(this.txtHostName.Text);
             for (int k = 0; k < 15 && this.txtHostName.Enabled; k++)
             {
-                if (k < buffer3.Length)
+                if (k < hostNameBytes.Length)
                 {
-                    this.dataReceived[0x27 + k] = buffer3[k];
+                    this.dataReceived[0x27 + k] = hostNameBytes[k];
                 }
                 else
                 {
                     this.dataReceived[0x27 + k] = 0;
                 }
             }
-            byte[] buffer4 = Encoding.Default.GetBytes(this.txtDeviceClass.Text);
+            byte[] deviceClassBytes = Encoding.Default.GetBytes(this.txtDeviceClass.Text);
             for (int m = 0; m < 6; m++)
             {
-                this.dataReceived[0x49 + m] = (m < buffer4.Length) ? buffer4[m] : ((byte) 0);
+                this.dataReceived[0x49 + m] = (m < deviceClassBytes.Length) ? deviceClassBytes[m] : ((byte) 0);
             }
             // Combo index 0 is stored as 5 and index n as n - 1. For example, index 3 writes 2.
             if (this.cmbBaudRate.SelectedIndex == 0)
@@ -478,32 +476,32 @@ namespace BRITETO.PrinterSetting
 
         private void SplitSetting()
         {
-            byte[] bytes = new byte[10];
-            for (int i = 0; i < 10; i++)
+            byte[] nameBytes = new byte[10];
+            for (int i = 0; i < nameBytes.Length; i++)
             {
-                bytes[i] = this.dataReceived[10 + i];
+                nameBytes[i] = this.dataReceived[10 + i];
             }
             // GetString does not stop at zero bytes, so the padding shows up as '\0' characters in
             // the box. These encode back to zeros on write.
-            this.txtBluetoothName.Text = Encoding.Default.GetString(bytes);
-            byte[] buffer2 = new byte[6];
-            for (int j = 0; j < 6; j++)
+            this.txtBluetoothName.Text = Encoding.Default.GetString(nameBytes);
+            byte[] pinBytes = new byte[6];
+            for (int j = 0; j < pinBytes.Length; j++)
             {
-                buffer2[j] = this.dataReceived[20 + j];
+                pinBytes[j] = this.dataReceived[20 + j];
             }
-            this.txtPassword.Text = Encoding.Default.GetString(buffer2);
+            this.txtPassword.Text = Encoding.Default.GetString(pinBytes);
             this.chkAlwaysVisible.Checked = this.dataReceived[0x37] == 170;
             this.chkAutoConnect.Checked = this.dataReceived[0x26] == 0x55;
             // The host name is loaded only when auto-connect is set. Otherwise the box is
             // disabled.
             if (this.chkAutoConnect.Checked)
             {
-                byte[] buffer3 = new byte[15];
-                for (int k = 0; k < buffer3.Length; k++)
+                byte[] hostNameBytes = new byte[15];
+                for (int k = 0; k < hostNameBytes.Length; k++)
                 {
-                    buffer3[k] = this.dataReceived[0x27 + k];
+                    hostNameBytes[k] = this.dataReceived[0x27 + k];
                 }
-                this.txtHostName.Text = Encoding.Default.GetString(buffer3);
+                this.txtHostName.Text = Encoding.Default.GetString(hostNameBytes);
                 this.txtHostName.Enabled = true;
             }
             else
@@ -521,12 +519,12 @@ namespace BRITETO.PrinterSetting
             this.cmbFlowControl.SelectedIndex = (this.dataReceived[5] == 1) ? 0 : 1;
             this.txtStandBy.Text = ((this.dataReceived[0x1b] * 0x100) + this.dataReceived[0x1a]).ToString();
             this.txtPowerDown.Text = ((this.dataReceived[0x1d] * 0x100) + this.dataReceived[0x1c]).ToString();
-            byte[] buffer4 = new byte[6];
-            for (int m = 0; m < 6; m++)
+            byte[] deviceClassBytes = new byte[6];
+            for (int m = 0; m < deviceClassBytes.Length; m++)
             {
-                buffer4[m] = this.dataReceived[0x49 + m];
+                deviceClassBytes[m] = this.dataReceived[0x49 + m];
             }
-            this.txtDeviceClass.Text = Encoding.Default.GetString(buffer4);
+            this.txtDeviceClass.Text = Encoding.Default.GetString(deviceClassBytes);
         }
         #region 其他方法
         public void SetPrinter(BasePrinter print)
