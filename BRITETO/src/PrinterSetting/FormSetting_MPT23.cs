@@ -133,7 +133,7 @@ namespace BRITETO.PrinterSetting
                 return;
             }
 
-            printer.WriteData(cmd, 2);
+            printer.WriteData(cmd, cmd.Length);
             // Waits 200 ms so the printer's reply has time to arrive before the first read.
             Thread.Sleep(200);
             int nReadCount;
@@ -143,11 +143,11 @@ namespace BRITETO.PrinterSetting
             // still zero. The second chunk is appended right after the bytes already received.
             if (dataReceived[254] == 0 && dataReceived[255] == 0 && nReadCount != 256)
             {
-                byte[] temp = new byte[256];
-                int nReadCount2 = printer.ReadData(ref temp);
-                for (int i = 0; i < nReadCount2; i++)
+                byte[] secondChunk = new byte[256];
+                int nSecondReadCount = printer.ReadData(ref secondChunk);
+                for (int i = 0; i < nSecondReadCount; i++)
                 {
-                    dataReceived[nReadCount + i] = temp[i];
+                    dataReceived[nReadCount + i] = secondChunk[i];
                 }
             }
             int tempSum;
@@ -181,16 +181,16 @@ namespace BRITETO.PrinterSetting
         //分解打印机参数
         private void SplitSetting()
         {
-            byte[] tempData = new byte[10];
+            byte[] nameBytes = new byte[10];
             ////设置蓝牙名称
             int i;
-            for (i = 0; i < 10; i++)
-                tempData[i] = dataReceived[10 + i];
-            txtBluetoothName.Text = System.Text.Encoding.Default.GetString(tempData);
+            for (i = 0; i < nameBytes.Length; i++)
+                nameBytes[i] = dataReceived[10 + i];
+            txtBluetoothName.Text = System.Text.Encoding.Default.GetString(nameBytes);
 
             ////设置蓝牙配对密码
             byte[] passwordByte = new byte[6];
-            for (i = 0; i < 6; i++)
+            for (i = 0; i < passwordByte.Length; i++)
                 passwordByte[i] = dataReceived[20 + i];
 
             txtPassword.Text = System.Text.Encoding.Default.GetString(passwordByte);
@@ -202,12 +202,12 @@ namespace BRITETO.PrinterSetting
             if (dataReceived[38] == 0x55)
             {
                 chkAutoConnect.Checked = true;
-                byte[] tempData2 = new byte[15];
-                for (int i2 = 0; i2 < tempData2.Length; i2++)
+                byte[] deviceNameBytes = new byte[15];
+                for (int i2 = 0; i2 < deviceNameBytes.Length; i2++)
                 {
-                    tempData2[i2] = dataReceived[39 + i2];
+                    deviceNameBytes[i2] = dataReceived[39 + i2];
                 }
-                txtDeviceName.Text = System.Text.Encoding.Default.GetString(tempData2);
+                txtDeviceName.Text = System.Text.Encoding.Default.GetString(deviceNameBytes);
                 txtDeviceName.Enabled = true;
             }
             else
@@ -402,7 +402,6 @@ namespace BRITETO.PrinterSetting
         /// <param name="e"></param>
         private void btnWrite_Click(object sender, System.EventArgs e)
         {
-            bool bRes = false;
             //检查数据合法性（输入的字符）
 
             if (!this.CheckValid())
@@ -454,12 +453,11 @@ namespace BRITETO.PrinterSetting
                 byte[] command = new byte[270];
                 command[0] = cmd[0];
                 command[1] = cmd[1];
-                for (int i = 0; i < 256; i++)
+                for (int i = 0; i < dataReceived.Length; i++)
                 {
                     command[i + 2] = dataReceived[i];
                 }
-                bRes = printer.WriteData(command, dataReceived.Length + cmd.Length);
-                if (bRes == false)
+                if (!printer.WriteData(command, dataReceived.Length + cmd.Length))
                 {
                     MessageBox.Show(ResourceMine.SettingsFailure);
                 }
