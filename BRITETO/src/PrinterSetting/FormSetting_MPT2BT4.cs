@@ -59,12 +59,12 @@ namespace BRITETO.PrinterSetting
         }
         private void InitCodepage()
         {
-            string[] aryTemp = printer.GetCodePageList(BasePrinter.CODEPAGE_DALNERIX);
+            string[] codePageNames = printer.GetCodePageList(BasePrinter.CODEPAGE_DALNERIX);
 
             this.cmbCodepage.Items.Clear();
-            for (int i = 0; i < aryTemp.Length; i++)
+            for (int i = 0; i < codePageNames.Length; i++)
             {
-                this.cmbCodepage.Items.Add(aryTemp[i]);
+                this.cmbCodepage.Items.Add(codePageNames[i]);
             }
         }
         /// <summary>
@@ -79,11 +79,11 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         private void ReadSettings()
         {
-            byte[] buffer = new byte[2];
+            byte[] readCommand = new byte[2];
             // 0x12 0x62 asks the printer to send its configuration block. The 200 ms wait gives it
             // time to answer before the first read.
-            buffer[0] = 0x12;
-            buffer[1] = 0x62;
+            readCommand[0] = 0x12;
+            readCommand[1] = 0x62;
 
             if (!printer.IsPortOpen)
             {
@@ -98,7 +98,7 @@ namespace BRITETO.PrinterSetting
             }
 
             //先向打印机写数据
-            printer.WriteData(buffer, 2);
+            printer.WriteData(readCommand, readCommand.Length);
             //延迟200ms
             System.Threading.Thread.Sleep(200);
             int dataLength = printer.ReadData(ref dataReceived);
@@ -147,22 +147,22 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         private void SplitSetting()
         {
-            byte[] dataTemp = new byte[18];
+            byte[] nameBytes = new byte[18];
             //读取打印机名称[10...27]
-            for (int i = 0; i < 18; i++)
+            for (int i = 0; i < nameBytes.Length; i++)
             {
-                dataTemp[i] = dataReceived[10 + i];
+                nameBytes[i] = dataReceived[10 + i];
             }
             // The name bytes at 10..27 are decoded with the system ANSI code page, the same
             // encoding used when writing them back.
-            this.txtBluetoothName.Text = Encoding.Default.GetString(dataTemp);
+            this.txtBluetoothName.Text = Encoding.Default.GetString(nameBytes);
             //6位简易配对密码28~33
-            byte[] bTest = new byte[6];
-            for (int i = 0; i < 6; i++)
+            byte[] passwordBytes = new byte[6];
+            for (int i = 0; i < passwordBytes.Length; i++)
             {
-                bTest[i] = dataReceived[28 + i];
+                passwordBytes[i] = dataReceived[28 + i];
             }
-            txtPassword.Text = Encoding.Default.GetString(bTest);
+            txtPassword.Text = Encoding.Default.GetString(passwordBytes);
 
             if (dataReceived[43] == 1)
             {
@@ -264,24 +264,22 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         private bool CheckValid()
         {
-            string sPrinterName = txtBluetoothName.Text;
-            byte[] test = System.Text.Encoding.Default.GetBytes(sPrinterName);
+            byte[] nameBytes = System.Text.Encoding.Default.GetBytes(txtBluetoothName.Text);
 
-            for (int i = 0; i < test.Length; i++)
+            for (int i = 0; i < nameBytes.Length; i++)
             {
-                if (test[i] < 0x00 || test[i] > 0x80)
+                if (nameBytes[i] < 0x00 || nameBytes[i] > 0x80)
                 {
                     MessageBox.Show(ResourceMine.BTNameError);
                     return false;
                 }
             }
 
-            sPrinterName = txtPassword.Text;
-            byte[] test2 = System.Text.Encoding.Default.GetBytes(sPrinterName);
+            byte[] passwordBytes = System.Text.Encoding.Default.GetBytes(txtPassword.Text);
 
-            for (int i = 0; i < test2.Length; i++)
+            for (int i = 0; i < passwordBytes.Length; i++)
             {
-                if (test2[i] < 0x00 || test2[i] > 0x80)
+                if (passwordBytes[i] < 0x00 || passwordBytes[i] > 0x80)
                 {
                     MessageBox.Show(ResourceMine.BTPWDeError);
                     return false;
@@ -295,7 +293,6 @@ namespace BRITETO.PrinterSetting
 
         private void btnWrite_Click(object sender, EventArgs e)
         {
-            bool iRet = false;
             #region 字符串确认
 
             if (!CheckValid())
@@ -314,9 +311,9 @@ namespace BRITETO.PrinterSetting
                 return;
             }
 
-            byte[] buffer = new byte[2];
-            buffer[0] = 0x12;
-            buffer[1] = 0x63;
+            byte[] writeCommand = new byte[2];
+            writeCommand[0] = 0x12;
+            writeCommand[1] = 0x63;
 
             try
             {
@@ -341,17 +338,13 @@ namespace BRITETO.PrinterSetting
                 dataReceived[255] = (byte)(ckSum / 256);
                 // The 0x12 0x63 command goes first, and the 256-byte block follows only if it was
                 // accepted.
-                iRet = printer.WriteData(buffer, buffer.Length);
-
-                if (!iRet)
+                if (!printer.WriteData(writeCommand, writeCommand.Length))
                 {
                     MessageBox.Show(ResourceMine.SettingsFailure);
                     return;
                 }
 
-                iRet = printer.WriteData(dataReceived, dataReceived.Length);
-
-                if (!iRet)
+                if (!printer.WriteData(dataReceived, dataReceived.Length))
                 {
                     MessageBox.Show(ResourceMine.SettingsFailure);
                     return;
@@ -387,14 +380,14 @@ namespace BRITETO.PrinterSetting
         private void ReplacePrintSetting()
         {
             //蓝牙名称
-            byte[] test = Encoding.Default.GetBytes(this.txtBluetoothName.Text);
+            byte[] nameBytes = Encoding.Default.GetBytes(this.txtBluetoothName.Text);
             // The name field is 18 bytes at offset 10. Longer text is cut at 18 bytes, and shorter
             // text is padded with zeros.
             for (int i = 0; i < 18; i++)
             {
-                if (i < test.Length)
+                if (i < nameBytes.Length)
                 {
-                    dataReceived[10 + i] = test[i];
+                    dataReceived[10 + i] = nameBytes[i];
                 }
                 else
                 {
@@ -402,13 +395,13 @@ namespace BRITETO.PrinterSetting
                 }
             }
             //配对代码
-            byte[] test2 = Encoding.Default.GetBytes(this.txtPassword.Text);
+            byte[] passwordBytes = Encoding.Default.GetBytes(this.txtPassword.Text);
             // The pairing code is written from offset 28, and unused bytes are zero-filled.
             for (int i = 0; i < 6 ; i++)
             {
-                if (i < test2.Length)
+                if (i < passwordBytes.Length)
                 {
-                    dataReceived[28 + i] = test2[i];
+                    dataReceived[28 + i] = passwordBytes[i];
                 }
                 else
                 {
@@ -492,10 +485,8 @@ namespace BRITETO.PrinterSetting
             // Sums bytes 0 through 253 of dataReceived. Bytes 254 and 255 hold the stored checksum
             // and are left out.
             int ckSum = 0;
-            int tempFirstPos = 0;
-            int tempLastPos = 255 - 1;
             //计算前254位检验值之和
-            for (int i = tempFirstPos; i < tempLastPos; i++)
+            for (int i = 0; i < 254; i++)
             {
                 ckSum = ckSum + dataReceived[i];
             }
