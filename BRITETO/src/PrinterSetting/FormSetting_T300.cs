@@ -429,11 +429,11 @@ namespace BRITETO.PrinterSetting
         private const int CODEPAGE_DALNERIX = 1;
         private void InitCodepage()
         {
-            string[] temp = printer.GetCodePageList(BRITETO.Printer.BasePrinter.CODEPAGE_DALNERIX);
+            string[] codePageNames = printer.GetCodePageList(BRITETO.Printer.BasePrinter.CODEPAGE_DALNERIX);
             this.cmbCodepage.Items.Clear();
-            for (int i = 0; i < temp.Length; i++)
+            for (int i = 0; i < codePageNames.Length; i++)
             {
-                this.cmbCodepage.Items.Add(temp[i]);
+                this.cmbCodepage.Items.Add(codePageNames[i]);
             }
         }
     
@@ -465,7 +465,7 @@ namespace BRITETO.PrinterSetting
 
 				return;
 			}
-			printer.WriteData(commandBytes,2);
+			printer.WriteData(commandBytes,commandBytes.Length);
 
             // Waits before reading so the printer has time to answer.
             System.Threading.Thread.Sleep(200);
@@ -475,13 +475,13 @@ namespace BRITETO.PrinterSetting
 			// A short first read with zero trailing bytes is taken as a split block, and a second
 			// read is appended after it. The two reads together must not exceed 256 bytes, or the
 			// copy runs past the buffer.
-			if(dataReceived[254] == 0 &&dataReceived[255] == 0 && ReceivedByteNumber != 256)
+			if(dataReceived[254] == 0 &&dataReceived[255] == 0 && ReceivedByteNumber != dataReceived.Length)
 			{
-				byte[] dataReceived1 =new byte[256] ;
-				int secondByteNumber = printer.ReadData(ref dataReceived1);
+				byte[] secondReceived =new byte[256] ;
+				int secondByteNumber = printer.ReadData(ref secondReceived);
 				for(int i = 0 ; i < secondByteNumber ;i ++)
 				{
-					dataReceived[ ReceivedByteNumber+i ]= dataReceived1[i];
+					dataReceived[ ReceivedByteNumber+i ]= secondReceived[i];
 				}
 			}
 
@@ -519,15 +519,15 @@ namespace BRITETO.PrinterSetting
 		
 		private void SplitSetting()
 		{
-			byte[] tmpByte = new byte[18];
-			for(int i = 0 ; i < 18;i ++)
+			byte[] nameBytes = new byte[18];
+			for(int i = 0 ; i < nameBytes.Length;i ++)
 			{
-				tmpByte[i] =dataReceived[10+i];
+				nameBytes[i] =dataReceived[10+i];
 			}
-			this.txtBluetoothName.Text = System.Text.Encoding.Default.GetString(tmpByte);
+			this.txtBluetoothName.Text = System.Text.Encoding.Default.GetString(nameBytes);
 
 			byte [] tmpPwd = new byte[6];
-			for(int j = 0 ; j < 6 ;j++)
+			for(int j = 0 ; j < tmpPwd.Length ;j++)
 			{
 				tmpPwd[j] = dataReceived[10+18+j];
 			}
@@ -538,7 +538,7 @@ namespace BRITETO.PrinterSetting
             // An index at or beyond the item count falls back to the first item.
             if (dataReceived[64] < this.cmbInternatCharSet.Items.Count)
             {
-                this.cmbInternatCharSet.SelectedIndex = (int)dataReceived[64];
+                this.cmbInternatCharSet.SelectedIndex = dataReceived[64];
             }
             else
             {
@@ -564,7 +564,7 @@ namespace BRITETO.PrinterSetting
 
             if (dataReceived[42] < this.cmbPrintDensity.Items.Count)
             {
-                this.cmbPrintDensity.SelectedIndex = (int)dataReceived[42];
+                this.cmbPrintDensity.SelectedIndex = dataReceived[42];
             }
             else 
             {
@@ -572,13 +572,13 @@ namespace BRITETO.PrinterSetting
             }
             // The position is stored in eighths, as a little-endian 16-bit value. Bytes 0x40 and
             // 0x01 give 320, which shows as 40.
-            this.txtFeedAfterLocation.Text = string.Format("{0}", (((int)dataReceived[139]*256 + (int)dataReceived[138]) / 8));
+            this.txtFeedAfterLocation.Text = string.Format("{0}", ((dataReceived[139]*256 + dataReceived[138]) / 8));
 
 			this.txtLabelPWM.Text = dataReceived[212].ToString();
 
             if (dataReceived[78] < this.cmbPaperType.Items.Count)
             {
-                this.cmbPaperType.SelectedIndex = (int)dataReceived[78];
+                this.cmbPaperType.SelectedIndex = dataReceived[78];
             }
             else
             {
@@ -588,25 +588,21 @@ namespace BRITETO.PrinterSetting
     
         private bool CheckValid()
         {
-            string tmp = txtBluetoothName.Text;
-
-            byte[] b=System.Text.Encoding.Default.GetBytes(tmp);
-            for(int i=0;i<b.Length;i++)
+            byte[] nameBytes=System.Text.Encoding.Default.GetBytes(txtBluetoothName.Text);
+            for(int i=0;i<nameBytes.Length;i++)
             {
                 // Only bytes up to 0x80 are accepted under the default encoding.
-                if(b[i]>0x80)
+                if(nameBytes[i]>0x80)
                 {
                     MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.BTNameError);
                     return false;
                 }
             }
 
-            tmp = txtPassword.Text;
-
-            b=System.Text.Encoding.Default.GetBytes(tmp);
-            for(int i=0;i<b.Length;i++)
+            byte[] passwordBytes=System.Text.Encoding.Default.GetBytes(txtPassword.Text);
+            for(int i=0;i<passwordBytes.Length;i++)
             {
-                if(b[i]>0x80)
+                if(passwordBytes[i]>0x80)
                 {
                     MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.BTPWDeError);
                     return false;
@@ -620,8 +616,6 @@ namespace BRITETO.PrinterSetting
 
         private void btnWrite_Click(object sender, System.EventArgs e)
         {
-            bool IsSucess = false;
-
             if (!CheckValid())
             {
                 return;
@@ -664,8 +658,7 @@ namespace BRITETO.PrinterSetting
                 dataReceived[255] = (byte)(checkNUM / 256);
 
 
-                IsSucess = printer.WriteData(commandBytes, commandBytes.Length);
-                if (!IsSucess)
+                if (!printer.WriteData(commandBytes, commandBytes.Length))
                 {
                     MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure);
                 }
@@ -673,8 +666,7 @@ namespace BRITETO.PrinterSetting
                 {
                     // There is a short pause between the command and the 256-byte block.
                     System.Threading.Thread.Sleep(50);
-                    IsSucess = printer.WriteData(dataReceived, dataReceived.Length);
-                    if (!IsSucess)
+                    if (!printer.WriteData(dataReceived, dataReceived.Length))
                     {
                         MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure);
                     }
@@ -705,15 +697,13 @@ namespace BRITETO.PrinterSetting
 
         private void ReplacePrintSetting()
         {
-            byte[] tmpByte;
-
-            tmpByte = System.Text.Encoding.Default.GetBytes(this.txtBluetoothName.Text);
+            byte[] nameBytes = System.Text.Encoding.Default.GetBytes(this.txtBluetoothName.Text);
             // The name fills bytes 10 to 27, padded with zeros. Anything past 18 bytes is cut off.
             for (int i = 0; i < 18; i++)
             {
-                if (i < tmpByte.Length)
+                if (i < nameBytes.Length)
                 {
-                    dataReceived[10 + i] = tmpByte[i];
+                    dataReceived[10 + i] = nameBytes[i];
                 }
                 else
                 {
@@ -758,7 +748,7 @@ namespace BRITETO.PrinterSetting
             this.dataReceived[139] = (byte)((Convert.ToInt32(this.txtFeedAfterLocation.Text) * 8) / 256);
 
             // CheckValue keeps numbers within 0 to 100. Other text makes byte.Parse throw.
-            this.dataReceived[212] = (byte)(byte.Parse(this.txtLabelPWM.Text));
+            this.dataReceived[212] = byte.Parse(this.txtLabelPWM.Text);
 
        	
         }
