@@ -88,10 +88,10 @@ namespace BRITETO.Printer
         {
             // Remembers whether the port was already open, so the finally block only closes a port
             // this handler opened itself. A port opened by the caller stays open.
-            bool blnOpenSelf = printer.IsPortOpen;
+            bool blnWasOpen = printer.IsPortOpen;
             try
             {
-                if (!blnOpenSelf)
+                if (!blnWasOpen)
                 {
                     printer.OpenPort();
                 }
@@ -112,7 +112,7 @@ namespace BRITETO.Printer
             }
             finally
             {
-                if (!blnOpenSelf && printer.IsPortOpen)
+                if (!blnWasOpen && printer.IsPortOpen)
                 {
                     printer.ClosePort();
                 }
@@ -122,16 +122,15 @@ namespace BRITETO.Printer
         private void btnPrint_Click(object sender, EventArgs e)
         {
             CommandHelperBase commandHelperBase = new CommandHelperBase();
-            bool blnOpenSelf = printer.IsPortOpen;
+            bool blnWasOpen = printer.IsPortOpen;
             //水平居中对齐 无，左 ， 居中， 右
 
             //<若是ESC， 使用以下函数。①
-            int iSelIndex = comboBoxPicPosition.SelectedIndex;
             byte horAlign = 0x30;
 
             // Index 0 (prompt) and 1 (left) give 0x30, 2 (centre) gives 0x31, 3 (right) gives
             // 0x32.
-            switch (iSelIndex)
+            switch (comboBoxPicPosition.SelectedIndex)
             {
                 case 0:
                     horAlign = 0x30;
@@ -151,25 +150,25 @@ namespace BRITETO.Printer
             }
 
             // For any other protocol value this stays null, and null is what PrintImage receives.
-            byte[] horizenCenterAlignment = null;
+            byte[] alignmentCommand = null;
 
             if (iWhichProtocol == ESC_PROTOCOL)
             {
-                horizenCenterAlignment = commandHelperBase.GetCommand(Command.ALGINMENT_ESC);
+                alignmentCommand = commandHelperBase.GetCommand(Command.ALGINMENT_ESC);
                 // The alignment byte goes into byte 2 of the ESC template but byte 3 of the STAR
                 // template.
-                horizenCenterAlignment[2] = horAlign;
+                alignmentCommand[2] = horAlign;
             }
             else if (STAR_PROTOCOL == iWhichProtocol)
             {
-                horizenCenterAlignment = commandHelperBase.GetCommand(Command.ALGINMENT_STAR);
-                horizenCenterAlignment[3] = horAlign;
+                alignmentCommand = commandHelperBase.GetCommand(Command.ALGINMENT_STAR);
+                alignmentCommand[3] = horAlign;
             }
 
 
             try
             {
-                if (!blnOpenSelf)
+                if (!blnWasOpen)
                 {
                     printer.OpenPort();
                 }
@@ -182,7 +181,7 @@ namespace BRITETO.Printer
 
                     if (imageName.Length > 1)
                     {
-                        printer.PrintImage(imageName[0], imageName[1], horizenCenterAlignment);
+                        printer.PrintImage(imageName[0], imageName[1], alignmentCommand);
                     }
                 }
             }
@@ -197,7 +196,7 @@ namespace BRITETO.Printer
             }
             finally
             {
-                if (!blnOpenSelf && printer.IsPortOpen)
+                if (!blnWasOpen && printer.IsPortOpen)
                 {
                     printer.ClosePort();
                 }
@@ -206,11 +205,11 @@ namespace BRITETO.Printer
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            bool blnOpenSelf = printer.IsPortOpen;
+            bool blnWasOpen = printer.IsPortOpen;
 
             try
             {
-                if (!blnOpenSelf)
+                if (!blnWasOpen)
                 {
                     printer.OpenPort();
                 }
@@ -246,7 +245,7 @@ namespace BRITETO.Printer
             }
             finally
             {
-                if (!blnOpenSelf && printer.IsPortOpen)
+                if (!blnWasOpen && printer.IsPortOpen)
                 {
                     printer.ClosePort();
                 }
@@ -270,10 +269,10 @@ namespace BRITETO.Printer
         {
             // When called from another handler the port is already open, so this leaves it open
             // and the outer finally closes it.
-            bool blnOpenSelf = printer.IsPortOpen;
+            bool blnWasOpen = printer.IsPortOpen;
             try
             {
-                if (!blnOpenSelf)
+                if (!blnWasOpen)
                 {
                     printer.OpenPort();
                 }
@@ -308,7 +307,7 @@ namespace BRITETO.Printer
             }
             catch (Exception ex)
             {
-                ShowMessage(ex is ExceptionData ? ((ExceptionData)ex).Message : ex.Message);
+                ShowMessage(ex.Message);
 
                 if (logger != null)
                 {
@@ -317,7 +316,7 @@ namespace BRITETO.Printer
             }
             finally
             {
-                if (!blnOpenSelf && printer.IsPortOpen)
+                if (!blnWasOpen && printer.IsPortOpen)
                 {
                     printer.ClosePort();
                 }
@@ -328,11 +327,11 @@ namespace BRITETO.Printer
         }
         private void btnDeleteAll_Click(object sender, EventArgs e)
         {
-            bool blnOpenSelf = printer.IsPortOpen;
+            bool blnWasOpen = printer.IsPortOpen;
 
             try
             {
-                if (!blnOpenSelf)
+                if (!blnWasOpen)
                 {
                     printer.OpenPort();
                 }
@@ -360,7 +359,7 @@ namespace BRITETO.Printer
             finally
             {
                 this.Cursor = Cursors.Default;
-                if (!blnOpenSelf && printer.IsPortOpen)
+                if (!blnWasOpen && printer.IsPortOpen)
                 {
                     printer.ClosePort();
                 }
