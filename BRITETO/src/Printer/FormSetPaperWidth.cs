@@ -38,8 +38,7 @@ namespace BRITETO.Printer
             // The combo index is sent as the width value, so the item order must match the values
             // the printer expects. Only a return of 1 shows a message; any other result shows
             // nothing.
-            int iSucessed = printer.SetPaperWidth(cmbPaperWidth.SelectedIndex);
-            if (iSucessed == 1)
+            if (printer.SetPaperWidth(cmbPaperWidth.SelectedIndex) == 1)
                 MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsSuccess);
         }
 
