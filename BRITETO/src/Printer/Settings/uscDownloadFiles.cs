@@ -121,7 +121,7 @@ namespace BRITETO.Printer.Settings
             this.openFileDialog1.Multiselect = true;
             int imageMaxCount = 32;
             int cntIndex = 0;
-            int bytesPerLine = 0;
+            int imageBytes = 0;
             int fileSizeFBytes = 0;
             int originalFileSize = 0;
             int maxFileSize = 0;
@@ -190,13 +190,13 @@ namespace BRITETO.Printer.Settings
                         // Width and height are each rounded up to whole bytes of 8 pixels, then
                         // multiplied back by 8. For example, 100 x 50 pixels gives 13 * 7 * 8 =
                         // 728 bytes.
-                        bytesPerLine = (bmp.Width + 7) / 8 * ((bmp.Height + 7) / 8) * 8;
+                        imageBytes = (bmp.Width + 7) / 8 * ((bmp.Height + 7) / 8) * 8;
                         // Rounds each file up to whole 2048-byte units; 728 bytes counts as 1 unit
                         // and 2049 as 2.
-                        fileSizeFBytes += (bytesPerLine + unitSize - 1) / unitSize;
-                        originalFileSize += bytesPerLine;
-                        maxFileSize = Math.Max(maxFileSize, bytesPerLine);
-                        gBytes += bytesPerLine;
+                        fileSizeFBytes += (imageBytes + unitSize - 1) / unitSize;
+                        originalFileSize += imageBytes;
+                        maxFileSize = Math.Max(maxFileSize, imageBytes);
+                        gBytes += imageBytes;
                         // 4-bit and 8-bit indexed bitmaps are refused with a message and never
                         // reach the list.
                         if (bmp.PixelFormat == System.Drawing.Imaging.PixelFormat.Format4bppIndexed || bmp.PixelFormat == System.Drawing.Imaging.PixelFormat.Format8bppIndexed)
@@ -513,22 +513,22 @@ namespace BRITETO.Printer.Settings
 
             try
             {
-                float picrate = oWidth / pictureBoxWidth;
-                float picwrate = oHeight / pictureBoxHeight;
+                float widthRate = oWidth / pictureBoxWidth;
+                float heightRate = oHeight / pictureBoxHeight;
 
                 // The smaller ratio over the larger scales both sides, and the result is
                 // multiplied by 5. For an 800 x 400 image in a 200 x 200 box, this gives 100 x 50
                 // and 25 x 25, ratios 4 and 2, and a size of 2/4 * 100 * 5 = 250 by 2/4 * 50 * 5 =
                 // 125.
-                if (picrate < picwrate)
+                if (widthRate < heightRate)
                 {
-                    lastWidth = picrate / picwrate * oWidth * 5;
-                    lastHeight = picrate / picwrate * oHeight * 5;
+                    lastWidth = widthRate / heightRate * oWidth * 5;
+                    lastHeight = widthRate / heightRate * oHeight * 5;
                 }
                 else
                 {
-                    lastWidth = picwrate / picrate * oWidth * 5;
-                    lastHeight = picwrate / picrate * oHeight * 5;
+                    lastWidth = heightRate / widthRate * oWidth * 5;
+                    lastHeight = heightRate / widthRate * oHeight * 5;
                 }
                 // A thin image can give a side below one pixel, which no bitmap can have; such a
                 // side is kept at one pixel.
@@ -565,12 +565,12 @@ namespace BRITETO.Printer.Settings
             if (lstFileNames.Items.Count > 0 && lstFileNames.SelectedItem != null)
             {
                 string picPath = lstFileNames.SelectedItem.ToString();
-                // picSrc is passed as the resize target path. The preview then loads the original
+                // PicSized is given this resize target path. The preview then loads the original
                 // file through ImageLocation.
-                string picSrc = picPath + "new";
-                System.Drawing.Bitmap picBox = new System.Drawing.Bitmap(picPath);
-                PicSized(picPath, picSrc, picBox.Width, picBox.Height, pictureBoxPreview.Width, pictureBoxPreview.Height, System.Drawing.Imaging.ImageFormat.Png, pictureBoxPreview);
-                picBox.Dispose();
+                string reSizePicPath = picPath + "new";
+                System.Drawing.Bitmap picBmp = new System.Drawing.Bitmap(picPath);
+                PicSized(picPath, reSizePicPath, picBmp.Width, picBmp.Height, pictureBoxPreview.Width, pictureBoxPreview.Height, System.Drawing.Imaging.ImageFormat.Png, pictureBoxPreview);
+                picBmp.Dispose();
                 pictureBoxPreview.ImageLocation = lstFileNames.SelectedItem.ToString();
             }
         }
