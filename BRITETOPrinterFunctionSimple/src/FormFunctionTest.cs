@@ -62,8 +62,6 @@ namespace BRITETO.Printer.FunctionSimple
         {
             this.InitializeComponent();
 
-            string culture = Thread.CurrentThread.CurrentUICulture.Name;
-
             this.ucPrinterListWithConfigure1.PrinterListChanged += new EventHandler(PrinterListChanged);
             // isRun is cleared here and set only in CurrentCulture just before Close, so it tells
             // a language-change close from a normal one.
@@ -358,10 +356,10 @@ namespace BRITETO.Printer.FunctionSimple
         private void DataReceivedAction(byte[] data)
         {
             byte[] receivedData = new byte[16];
-            int iLeng = this.currentPort.ReadData(receivedData, 0, 16, true);
+            int iLeng = this.currentPort.ReadData(receivedData, 0, receivedData.Length, true);
             if (data == null || data.Length == 0)
             {
-                this.currentPort.ReadData(receivedData, 0, 16, true);
+                this.currentPort.ReadData(receivedData, 0, receivedData.Length, true);
                 data = new byte[iLeng];
                 for (int i = 0; i < iLeng; i++)
                 {
@@ -377,16 +375,16 @@ namespace BRITETO.Printer.FunctionSimple
                 // New bytes are appended after those already held. For example, 3 held plus 2 new
                 // give a 5-byte array in arrival order. Only SetCurrentPort resets the buffer to
                 // null.
-                byte[] data2 = new byte[this.dataReceived.Length + data.Length];
+                byte[] combined = new byte[this.dataReceived.Length + data.Length];
                 for (int j = 0; j < this.dataReceived.Length; j++)
                 {
-                    data2[j] = this.dataReceived[j];
+                    combined[j] = this.dataReceived[j];
                 }
                 for (int j = 0; j < data.Length; j++)
                 {
-                    data2[this.dataReceived.Length + j] = data[j];
+                    combined[this.dataReceived.Length + j] = data[j];
                 }
-                this.dataReceived = data2;
+                this.dataReceived = combined;
             }
         }
         private void port_ErrorReceived(object sender, EventArgs e)
@@ -417,14 +415,12 @@ namespace BRITETO.Printer.FunctionSimple
 
         private void englishToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "en-US";
-            CurrentCulture(culture);
+            CurrentCulture("en-US");
         }
 
         private void chineseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "zh-CN";
-            CurrentCulture(culture);
+            CurrentCulture("zh-CN");
         }
 
         private void helpDocumentationToolStripMenuItem_Click(object sender, EventArgs e)
@@ -601,7 +597,7 @@ namespace BRITETO.Printer.FunctionSimple
                         System.Threading.Thread.Sleep(20);
 
                         byte[] receivedData = new byte[4];
-                        if (this.printer.ReadData(ref receivedData, 0, 4, 3) > 0)
+                        if (this.printer.ReadData(ref receivedData, 0, receivedData.Length, 3) > 0)
                         {
                             // The four reply bytes form one big-endian unsigned count. Integer
                             // division by 10 truncates before the multiply by 3, and the result is
