@@ -76,7 +76,7 @@ namespace BRITETO.Printer.FunctionSimple
             ofdSelect.FilterIndex = 1;
             ofdSelect.Multiselect = false;
 
-            var Sendbuff = "";
+            var decodedText = "";
 
             if (ofdSelect.ShowDialog() == DialogResult.OK)
             {
@@ -105,10 +105,10 @@ namespace BRITETO.Printer.FunctionSimple
                             // example, a 2500-byte file is read as 1024, 1024 and then 452 bytes.
                             reCount = br.BaseStream.Read(buff, 0, buff.Length);
 
-                            Sendbuff = new string(chars, 0, decoder.GetChars(buff, 0, reCount, chars, 0, reCount < buff.Length));
+                            decodedText = new string(chars, 0, decoder.GetChars(buff, 0, reCount, chars, 0, reCount < buff.Length));
                             // Text mode shows the decoded characters. Hex mode shows "0xNN "
                             // tokens, which PrintTestInfo parses back into bytes.
-                            txtBoxTest.Text += rbtnText.Checked ? Sendbuff : ToHexString(buff, 0, reCount);
+                            txtBoxTest.Text += rbtnText.Checked ? decodedText : ToHexString(buff, 0, reCount);
 
                         } while ((reCount != 0) && (reCount >= buff.Length));
                     }
@@ -373,7 +373,6 @@ namespace BRITETO.Printer.FunctionSimple
         {
             int codeval;
             string charstr = "";
-            string retstr;
 
             txtinfo.Replace("0x", "");
 
@@ -389,8 +388,7 @@ namespace BRITETO.Printer.FunctionSimple
                 codeval = Convert.ToInt32(val[i], 16);
                 charstr = charstr + Char.ConvertFromUtf32(codeval);
             }
-            retstr = charstr;
-            return retstr;
+            return charstr;
         }
 
         public Byte[] txtToHex(string Message)
@@ -447,18 +445,18 @@ namespace BRITETO.Printer.FunctionSimple
             Sendbuff = Sendbuff.Replace("0x", "");
             // For example, "0x1B 0x40, zz\r\n0A" splits into "1B", "40", "", "zz", "", "0A". Of
             // these, 1B, 40 and 0A are sent and n is 3.
-            string[] strs = Sendbuff.Split(' ', ',', '\r', '\n');
+            string[] tokens = Sendbuff.Split(' ', ',', '\r', '\n');
             // The token count is an upper bound on the number of valid bytes.
-            byte[] bytes = new byte[strs.Length];
-            foreach (string s in strs)
+            byte[] bytes = new byte[tokens.Length];
+            foreach (string token in tokens)
             {
                 // Empty tokens are skipped. Bad tokens such as "zz", or values over FF such as
                 // "100", throw and are dropped, so they do not advance n.
                 try
                 {
-                    if (!string.IsNullOrEmpty(s))
+                    if (!string.IsNullOrEmpty(token))
                     {
-                        byte v = Convert.ToByte(s, 16);
+                        byte v = Convert.ToByte(token, 16);
                         bytes[n++] = v;
                     }
                 }
@@ -472,12 +470,9 @@ namespace BRITETO.Printer.FunctionSimple
         //定时发送功能函数
         public void timeSend(bool timeIsStart)
         {
-            int time = 100;
-
             try
             {
-                time = Convert.ToInt32(txtTimeSet.Text.Trim());
-                TimControl.Interval = time;
+                TimControl.Interval = Convert.ToInt32(txtTimeSet.Text.Trim());
             }
             catch (Exception ex)
             {
