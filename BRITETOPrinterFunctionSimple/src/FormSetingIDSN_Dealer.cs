@@ -76,7 +76,7 @@ namespace BRITETO.Printer.FunctionSimple
 				&& checkOne(checkFactoryInfo, txtFactoryInfo, "factoryInfo", false, 32);
 		}
 
-		private bool checkOne(CheckBox chk, TextBox txt, string function, bool checkNull, int maxLength)
+		private bool checkOne(CheckBox chk, TextBox txt, string fieldName, bool checkNull, int maxLength)
 		{
 			string emptyMessage = "{0}" + noEmpty;
 			// {0} takes the field name and {1} the limit, e.g. "printerName" + tooLong + "32！".
@@ -88,14 +88,14 @@ namespace BRITETO.Printer.FunctionSimple
 				// after trimming, which matches the trimmed text that Write sends.
 				if (checkNull && string.IsNullOrEmpty(txt.Text.Trim()))
 				{
-					MessageBox.Show(string.Format(emptyMessage, function));
+					MessageBox.Show(string.Format(emptyMessage, fieldName));
 					txt.Focus();
 					return false;
 				}
 
 				if (maxLength > 0 && txt.Text.Trim().Length > maxLength)
 				{
-					MessageBox.Show(string.Format(longerMessage, function, maxLength));
+					MessageBox.Show(string.Format(longerMessage, fieldName, maxLength));
 					txt.Focus();
 					return false;
 				}
