@@ -24,7 +24,7 @@ namespace BRITETO.Printer.FunctionSimple
             // show-and-log path.
             if (ex is ExceptionData)
             {
-                this.ProcessException(sender, ex, ((ExceptionData)ex).Message, ((ExceptionData)ex).ExceptionAction);
+                this.ProcessException(sender, ex, ex.Message, ((ExceptionData)ex).ExceptionAction);
                 return;
             }
 
