@@ -43,11 +43,11 @@ namespace BRITETO.PrinterSetting
 
         private void InitCodepage()
         {
-            string[] temp = printer.GetCodePageList(BRITETO.Printer.BasePrinter.CODEPAGE_DALNERIX);
+            string[] codePages = printer.GetCodePageList(BRITETO.Printer.BasePrinter.CODEPAGE_DALNERIX);
             this.cmbCodepage.Items.Clear();
-            for (int i = 0; i < temp.Length; i++)
+            for (int i = 0; i < codePages.Length; i++)
             {
-                this.cmbCodepage.Items.Add(temp[i]);
+                this.cmbCodepage.Items.Add(codePages[i]);
             }
         }
 
@@ -70,7 +70,7 @@ namespace BRITETO.PrinterSetting
 
                 return;
             }
-            printer.WriteData(commandBytes, 2);
+            printer.WriteData(commandBytes, commandBytes.Length);
 
             System.Threading.Thread.Sleep(200);
             int ReceivedByteNumber;
@@ -80,11 +80,11 @@ namespace BRITETO.PrinterSetting
             // read is appended after it.
             if (dataReceived[254] == 0 && dataReceived[255] == 0 && ReceivedByteNumber != 256)
             {
-                byte[] dataReceived1 = new byte[256];
-                int secondByteNumber = printer.ReadData(ref dataReceived1);
+                byte[] secondDataReceived = new byte[256];
+                int secondByteNumber = printer.ReadData(ref secondDataReceived);
                 for (int i = 0; i < secondByteNumber; i++)
                 {
-                    dataReceived[ReceivedByteNumber + i] = dataReceived1[i];
+                    dataReceived[ReceivedByteNumber + i] = secondDataReceived[i];
                 }
             }
 
@@ -121,7 +121,7 @@ namespace BRITETO.PrinterSetting
 
             if (dataReceived[42] < this.cmbPrintDensity.Items.Count)
             {
-                this.cmbPrintDensity.SelectedIndex = (int)dataReceived[42];
+                this.cmbPrintDensity.SelectedIndex = dataReceived[42];
             }
             else
             {
@@ -131,8 +131,6 @@ namespace BRITETO.PrinterSetting
 
         private void btnWrite_Click(object sender, System.EventArgs e)
         {
-            bool IsSucess = false;
-
             byte[] commandBytes = new byte[2];
 
             commandBytes[0] = 0x12;
@@ -158,8 +156,7 @@ namespace BRITETO.PrinterSetting
 
             try
             {
-                IsSucess = printer.WriteData(commandBytes, commandBytes.Length);
-                if (!IsSucess)
+                if (!printer.WriteData(commandBytes, commandBytes.Length))
                 {
                     MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure);
                 }
@@ -167,8 +164,7 @@ namespace BRITETO.PrinterSetting
                 {
                     // There is a short pause between the command and the 256-byte block.
                     System.Threading.Thread.Sleep(50);
-                    IsSucess = printer.WriteData(dataReceived, dataReceived.Length);
-                    if (!IsSucess)
+                    if (!printer.WriteData(dataReceived, dataReceived.Length))
                     {
                         MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure);
                     }
