@@ -477,9 +477,9 @@ namespace BRITETO.PrinterSetting
 
         private void ReadSettings()
         {
-            byte[] buffer = new byte[2];
-            buffer[0] = 0x12;
-            buffer[1] = (byte)'b';
+            byte[] command = new byte[2];
+            command[0] = 0x12;
+            command[1] = (byte)'b';
 
             if (!printer.IsPortOpen)
             {
@@ -492,7 +492,7 @@ namespace BRITETO.PrinterSetting
                 Close();
                 return;
             }
-            printer.WriteData(buffer, 2);
+            printer.WriteData(command, command.Length);
             System.Threading.Thread.Sleep(200);
             int length = printer.ReadData(ref dataReceived);
             if (dataReceived[254] == 0 && dataReceived[255] == 0 && length != 256)
@@ -531,12 +531,12 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         private void SplitSetting()
         {
-            byte[] btBuleName = new byte[16];
+            byte[] btBlueToothName = new byte[16];
             for (int i = 0; i < 16; i++)
             {
-                btBuleName[i] = dataReceived[10 + i];
+                btBlueToothName[i] = dataReceived[10 + i];
             }
-            txtBluetoothName.Text = System.Text.Encoding.Default.GetString(btBuleName);
+            txtBluetoothName.Text = System.Text.Encoding.Default.GetString(btBlueToothName);
 
             byte[] btPwd = new byte[4];
             for (int i = 0; i < 4; i++)
@@ -656,7 +656,7 @@ namespace BRITETO.PrinterSetting
             //valley threshold rate
             txtValleyThresholdRate.Text = dataReceived[132].ToString();
             //voltage between label and gap
-            txtVoltageBetweenLabelGap.Text = Math.Round((double)(dataReceived[127] * 256 + dataReceived[126]) * 3.3 / 4096.0, 1).ToString();
+            txtVoltageBetweenLabelGap.Text = Math.Round((dataReceived[127] * 256 + dataReceived[126]) * 3.3 / 4096.0, 1).ToString();
         }
 
         /// <summary>
@@ -684,8 +684,6 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         private void btnWrite_Click(object sender, EventArgs e)
         {
-            bool blnRet = false;
-
             if (!CheckValid())
             {
                 return;
@@ -698,9 +696,9 @@ namespace BRITETO.PrinterSetting
                 intSettingCount = 0;
                 return;
             }
-            byte[] buffer = new byte[2];
-            buffer[0] = 0x12;
-            buffer[1] = (byte)'c';
+            byte[] command = new byte[2];
+            command[0] = 0x12;
+            command[1] = (byte)'c';
             try
             {
                 if (!printer.IsPortOpen)
@@ -720,14 +718,13 @@ namespace BRITETO.PrinterSetting
                 dataReceived[255] = (byte)(ckSum / 256);
 
                 byte[] bData = new byte[270];
-                bData[0] = buffer[0];
-                bData[1] = buffer[1];
+                bData[0] = command[0];
+                bData[1] = command[1];
                 for (int i = 0; i < 256; i++)
                 {
                     bData[i + 2] = dataReceived[i];
                 }
-                blnRet = printer.WriteData(bData, dataReceived.Length + buffer.Length);
-                if (!blnRet)
+                if (!printer.WriteData(bData, dataReceived.Length + command.Length))
                 {
                     MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsFailure);
                     return;
