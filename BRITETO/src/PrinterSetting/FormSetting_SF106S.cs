@@ -23,16 +23,16 @@ namespace BRITETO.PrinterSetting
         private void FormSetting_SF106S_Load(object sender, EventArgs e)
         {
             //1.初始化当前MAC
-            String strText = "";
+            String strSavedMAC = "";
             //（1）读MAC文件:
             FileStream recFs = new FileStream(strMACFilePath, FileMode.OpenOrCreate);
             StreamReader objRead = new StreamReader(recFs);
 
-            strText = objRead.ReadLine();
+            strSavedMAC = objRead.ReadLine();
             objRead.Close();
             // On first run OpenOrCreate makes an empty file, so ReadLine gives null and the
             // address starts at 00:00:00.
-            if (string.IsNullOrEmpty(strText))
+            if (string.IsNullOrEmpty(strSavedMAC))
             {
                 txtMAC4.Text = "00";
                 txtMAC5.Text = "00";
@@ -44,7 +44,7 @@ namespace BRITETO.PrinterSetting
             {
                 // The file holds the last written address as a decimal number, so one is added to
                 // offer the next one. Example: "255" gives 256, shown as 00, 01, 00.
-                intCurMACValue2 = int.Parse(strText.Trim()) + 1;
+                intCurMACValue2 = int.Parse(strSavedMAC.Trim()) + 1;
                 // Only the low 24 bits become the last three address bytes. Example: 0x012345
                 // gives "01", "23", "45".
                 txtMAC4.Text = ((intCurMACValue2 & 0x00FF0000) >> 16).ToString("X2");
@@ -88,8 +88,8 @@ namespace BRITETO.PrinterSetting
 
         private void EnterSelectAll(object sender, EventArgs e)
         {
-            TextBox type = (TextBox)sender;
-            type.SelectAll();
+            TextBox box = (TextBox)sender;
+            box.SelectAll();
         }
 
         private void CheckMAC(object sender, KeyPressEventArgs e)
