@@ -33,33 +33,33 @@ namespace BRITETO.Printer
 		/// <summary>
 		/// 将打印机列表类型添加到控件中
 		/// </summary>
-		/// <param name="obj">控件对象</param>
-		public static void SetPrinterList(ComboBox obj)
+		/// <param name="cmb">控件对象</param>
+		public static void SetPrinterList(ComboBox cmb)
 		{
 			// Clearing first keeps a second call from appending a duplicate list.
-			obj.Items.Clear();
+			cmb.Items.Clear();
 			string[] printerList = GetSupportPrinterList();
 			foreach (string printerModel in printerList)
 			{
 				
-				obj.Items.Add(printerModel);    
+				cmb.Items.Add(printerModel);    
 			}
 		}
 		/// <summary>
 		/// 将图片信息添加到Listbox
 		/// </summary>
-		/// <param name="obj">listbox</param>
+		/// <param name="lst">listbox</param>
 		/// <param name="printer">打印机</param>
-		public static void SetImageList(ListBox obj, BasePrinter printer)
+		public static void SetImageList(ListBox lst, BasePrinter printer)
 		{
-			obj.Items.Clear();
+			lst.Items.Clear();
 			List<byte[]> imgList = printer.GetImageList();
 			foreach (byte[] imgInf in imgList)
 			{
 				// Assumes each image entry has at least two bytes; each byte is shown as one char,
 				// so a key of 0x41 0x42 displays as "AB". A shorter entry throws
 				// IndexOutOfRangeException.
-				obj.Items.Add(((char)imgInf[0]).ToString() + ((char)imgInf[1]).ToString());
+				lst.Items.Add(((char)imgInf[0]).ToString() + ((char)imgInf[1]).ToString());
 			}
 		}
 	}
