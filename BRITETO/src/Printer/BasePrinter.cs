@@ -764,15 +764,15 @@ namespace BRITETO.Printer
 					{
 						for (int row = 0; row < y * 8; row += 8)
 						{
-							byte b = 0;
+							byte columnByte = 0;
 							for (int bit = 0; bit < 8; bit++)
 							{
 								if (col < width && row + bit < height && (rows[(row + bit) * x + col / 8] & (0x80 >> (col % 8))) != 0)
 								{
-									b |= (byte)(0x80 >> bit);
+									columnByte |= (byte)(0x80 >> bit);
 								}
 							}
-							define.Add(b);
+							define.Add(columnByte);
 						}
 					}
 				}
