@@ -243,7 +243,7 @@ namespace BRITETO.ProvideBase
                 " ",            //0
                 Environment.NewLine,    //1
                 DateTime.Now,           //2
-                ex is ExceptionData ? ((ExceptionData)ex).Message : ex.Message, //3 
+                ex.Message,             //3
                 ex.Source,              //4
                 ex.StackTrace,          //5
                 ex.GetType().ToString(), //6
