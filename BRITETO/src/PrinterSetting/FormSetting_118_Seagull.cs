@@ -1185,25 +1185,25 @@ namespace BRITETO.PrinterSetting
 				return;
 			}
 
-			byte[] TsplayerCommand = new byte[6];
-			TsplayerCommand[0] = 0x5A;
-			TsplayerCommand[1] = 0x5A;
-			TsplayerCommand[2] = 0x5A;
-			TsplayerCommand[3] = 0x43;
-			TsplayerCommand[4] = 0x52;
-			TsplayerCommand[5] = 0x0A;
+			byte[] tscReadCommand = new byte[6];
+			tscReadCommand[0] = 0x5A;
+			tscReadCommand[1] = 0x5A;
+			tscReadCommand[2] = 0x5A;
+			tscReadCommand[3] = 0x43;
+			tscReadCommand[4] = 0x52;
+			tscReadCommand[5] = 0x0A;
 
-			byte[] EsplayerCommand = new byte[2];
-			EsplayerCommand[0] = 0x12;
-			EsplayerCommand[1] = 0x62;
+			byte[] escReadCommand = new byte[2];
+			escReadCommand[0] = 0x12;
+			escReadCommand[1] = 0x62;
 
 			if (TSC_PROTOCOL == WhichProtocol)
 			{
-				printer.WriteData(TsplayerCommand, TsplayerCommand.Length);// tscprinter 
+				printer.WriteData(tscReadCommand, tscReadCommand.Length);// tscprinter 
 			}
 			else
 			{
-				printer.WriteData(EsplayerCommand, EsplayerCommand.Length);
+				printer.WriteData(escReadCommand, escReadCommand.Length);
 			}
 
 			Thread.Sleep(100);
@@ -1459,17 +1459,17 @@ namespace BRITETO.PrinterSetting
 				WhichProtocol = printer.IsESCProtocol();
 			}
 
-			byte[] EsplayerCommand = new byte[2];
-			EsplayerCommand[0] = 0x12;
-			EsplayerCommand[1] = 0x63;
+			byte[] escWriteCommand = new byte[2];
+			escWriteCommand[0] = 0x12;
+			escWriteCommand[1] = 0x63;
 
-			byte[] writeCommand = new byte[6];
-			writeCommand[0] = 0x5A;
-			writeCommand[1] = 0x5A;
-			writeCommand[2] = 0x5A;
-			writeCommand[3] = 0x43;
-			writeCommand[4] = 0x57;
-			writeCommand[5] = 0x20;
+			byte[] tscWriteCommand = new byte[6];
+			tscWriteCommand[0] = 0x5A;
+			tscWriteCommand[1] = 0x5A;
+			tscWriteCommand[2] = 0x5A;
+			tscWriteCommand[3] = 0x43;
+			tscWriteCommand[4] = 0x57;
+			tscWriteCommand[5] = 0x20;
 
 			if (!printer.IsPortOpen)
 			{
@@ -1500,29 +1500,29 @@ namespace BRITETO.PrinterSetting
 				byte[] writeFrame = new byte[270];
 				if (WhichProtocol == ESC_PROTOCOL)
 				{
-					writeFrame[0] = EsplayerCommand[0];
-					writeFrame[1] = EsplayerCommand[1];
+					writeFrame[0] = escWriteCommand[0];
+					writeFrame[1] = escWriteCommand[1];
 					for (int i = 0; i < dataReceived.Length; i++)
 					{
-						writeFrame[i + EsplayerCommand.Length] = dataReceived[i];
+						writeFrame[i + escWriteCommand.Length] = dataReceived[i];
 					}
 					
-					writeSuc = printer.WriteData(writeFrame, dataReceived.Length + EsplayerCommand.Length);
+					writeSuc = printer.WriteData(writeFrame, dataReceived.Length + escWriteCommand.Length);
 				}
 				if (TSC_PROTOCOL == WhichProtocol)
 				{
-					writeFrame[0] = writeCommand[0];
-					writeFrame[1] = writeCommand[1];
-					writeFrame[2] = writeCommand[2];
-					writeFrame[3] = writeCommand[3];
-					writeFrame[4] = writeCommand[4];
-					writeFrame[5] = writeCommand[5];
+					writeFrame[0] = tscWriteCommand[0];
+					writeFrame[1] = tscWriteCommand[1];
+					writeFrame[2] = tscWriteCommand[2];
+					writeFrame[3] = tscWriteCommand[3];
+					writeFrame[4] = tscWriteCommand[4];
+					writeFrame[5] = tscWriteCommand[5];
 					for (int i = 0; i < dataReceived.Length; i++)
 					{
-						writeFrame[i + writeCommand.Length] = dataReceived[i];
+						writeFrame[i + tscWriteCommand.Length] = dataReceived[i];
 					}
 
-					writeSuc = printer.WriteData(writeFrame, dataReceived.Length + writeCommand.Length);
+					writeSuc = printer.WriteData(writeFrame, dataReceived.Length + tscWriteCommand.Length);
 				}
 
 				if (!writeSuc)
