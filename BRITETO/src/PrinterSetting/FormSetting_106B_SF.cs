@@ -997,7 +997,7 @@ namespace BRITETO.PrinterSetting
             // The TSC protocol reads with the text command; every other protocol uses the two-byte
             // command.
             byte[] readPkg={0x5A,0x5A,0x5A,0x43,0x52,0x0A};   //--> ZZZCR\n 读配置参数的命令方式
-            byte[] cmdText={0x12,0x62};
+            byte[] escReadCommand={0x12,0x62};
 
             if (this.WhichProtocol == TSC_PROTOCOL)
             {
@@ -1005,7 +1005,7 @@ namespace BRITETO.PrinterSetting
             }
             else
             {
-                printer.WriteData(cmdText, cmdText.Length);
+                printer.WriteData(escReadCommand, escReadCommand.Length);
             }
 
             // The pause lets the printer start sending the block before the first read.
@@ -1220,7 +1220,7 @@ namespace BRITETO.PrinterSetting
             {
                 this.WhichProtocol = printer.IsESCProtocol();
             }
-            byte[] cmdText = { 0x12, 0x63 };
+            byte[] escWriteCommand = { 0x12, 0x63 };
             byte[] writePkg = { 0x5A, 0x5A, 0x5A, 0x43, 0x57, 0x20 };     // --> ZZZCW 写入配置参数的命令方式
             
             if (!printer.IsPortOpen)
@@ -1245,13 +1245,13 @@ namespace BRITETO.PrinterSetting
                 byte[] writeData = new byte[270];
                 if (WhichProtocol == ESC_PROTOCOL)
                 {
-                    writeData[0] = cmdText[0];
-                    writeData[1] = cmdText[1];
+                    writeData[0] = escWriteCommand[0];
+                    writeData[1] = escWriteCommand[1];
                     for (int i = 0; i < this.dataReceived.Length; i++)
                     {
                         writeData[i + 2] = this.dataReceived[i];
                     }
-                    blWritten = printer.WriteData(writeData, this.dataReceived.Length + cmdText.Length);
+                    blWritten = printer.WriteData(writeData, this.dataReceived.Length + escWriteCommand.Length);
 
                 }
                 if (WhichProtocol == TSC_PROTOCOL)
