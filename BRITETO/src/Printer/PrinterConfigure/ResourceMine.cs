@@ -19,7 +19,7 @@ namespace BRITETO.Printer.PrinterConfigure
         /// not locked, so two threads that read it first at the same moment may each build one, and
         /// the last assignment wins.
         /// </summary>
-        private static global::System.Resources.ResourceManager resourcePLTConfigure;
+        private static global::System.Resources.ResourceManager resourceMan;
         
         /// <summary>
         /// Stays null until Culture is set. A null culture makes every lookup use the current
@@ -40,13 +40,13 @@ namespace BRITETO.Printer.PrinterConfigure
             // Every property below goes through this getter, so the manager is created on the
             // first text or image lookup.
             get {
-                if (object.ReferenceEquals(resourcePLTConfigure, null)) {
+                if (object.ReferenceEquals(resourceMan, null)) {
                     // The base name must match the embedded .resources name, namespace plus class
                     // name, or every lookup throws MissingManifestResourceException.
                     global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("BRITETO.Printer.PrinterConfigure.ResourceMine", typeof(ResourceMine).Assembly);
-                    resourcePLTConfigure = temp;
+                    resourceMan = temp;
                 }
-                return resourcePLTConfigure;
+                return resourceMan;
             }
         }
         
